@@ -1,5 +1,4 @@
 using System;   
-using ExtendedDotNET.Controls;
 using System.Windows.Forms;
 using System.Runtime.Serialization;
 

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace ExamCreator
+{
+    public class ExhibitsForm : Form
+    {
+        public ExhibitsForm(Question question)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using ControaleSuper;
+
+namespace ExamCreator
+{
+    public class ImportPreview : ControlBuf
+    {
+        public ImportPreview(ImportWizard wizard)
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using ControaleSuper;
+
+namespace ExamCreator
+{
+    public class ImportSourceFile : ControlBuf
+    {
+        public string sourceFile;
+
+        public ImportSourceFile(ImportWizard wizard)
+        {
+        }
+    }
+}

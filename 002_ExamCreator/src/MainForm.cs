@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using ControaleSuper;
+using Simplicit.Net.Lzo;
+
+namespace ExamCreator
+{
+    /// <summary>
+    /// The main window of the exam creator: the exam tree, the question list, the property grid
+    /// and the question editors.
+    /// </summary>
+    public class MainForm : Form
+    {
+        public static MainForm main;
+        public static LZOCompressor Lzo = new LZOCompressor();
+        public static List<Section> Sections = new List<Section>();
+        public static Question SelectedQuestion;
+        public static AnswerCanvas sapc = new AnswerCanvas();
+        public static AnswerCanvas pas = new AnswerCanvas();
+        public static AnswerCanvas hac = new AnswerCanvas();
+
+        public TreeView examTreeView;
+        public ListView examsListView;
+        public PropertyGrid propertyGrid1;
+        public PanouBuf contentsPanouBuf;
+        public List<Exam> arrayWithExams = new List<Exam>();
+        public int fileNumber;
+        public string fileName;
+        public int examType;
+        public string[] examLetters = { "A", "B", "C", "D", "E", "F", "G", "H", "I", "J", "K", "L", "M", "N", "O", "P", "Q", "R", "S", "T", "U", "V", "W", "X", "Y", "Z" };
+        public ContextMenuStrip rootContextMenuStrip;
+        public ContextMenuStrip examContextMenuStrip;
+        public ContextMenuStrip questionContextMenuStrip;
+
+        public MainForm()
+        {
+            main = this;
+            examTreeView = new TreeView();
+            examsListView = new ListView();
+            propertyGrid1 = new PropertyGrid();
+            contentsPanouBuf = new PanouBuf();
+            rootContextMenuStrip = new ContextMenuStrip();
+            examContextMenuStrip = new ContextMenuStrip();
+            questionContextMenuStrip = new ContextMenuStrip();
+        }
+
+        public void EnableDisableButtons(bool enable)
+        {
+        }
+
+        public void resetExamProperties()
+        {
+        }
+
+        public Question CreateQuestion(int type)
+        {
+            return null;
+        }
+
+        public void RenameQuestions()
+        {
+        }
+
+        public void RenameListQuestions()
+        {
+        }
+    }
+}
