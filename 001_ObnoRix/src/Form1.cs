@@ -11,5 +11,21 @@ namespace ObnoRix
         public bool showCalculator = true;
         public bool randomizeQuestions = false;
         public bool randomizeChoices = false;
+        public bool showViewAnswersButton = true;
+
+        /// <summary>
+        /// The candidate's name as typed in the window.
+        /// </summary>
+        public string CandidateName
+        {
+            get { return ""; }
+        }
+
+        /// <summary>
+        /// Replaces the exam in the window with its score report.
+        /// </summary>
+        public void ShowScoreReport(ScoreReport report)
+        {
+        }
     }
 }

@@ -17,6 +17,10 @@ namespace ObnoRix
         public int currentIndex;
         public LabelBuf itemsLabelBuf = new LabelBuf();
 
+        public TestEngine(Form1 main, WholeExam wholeExam)
+        {
+        }
+
         public void SetRtfOnPanels(int index)
         {
         }

@@ -62,6 +62,13 @@ namespace ExamCreator
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Fills the editor from the question; later edits go back into it.
+        /// </summary>
+        public void LoadQuestion(QuestionBuildListAndReorder question)
+        {
+        }
+
         protected override void Dispose(bool disposing)
         {
             // When called from a finalizer (disposing false), other managed objects are left

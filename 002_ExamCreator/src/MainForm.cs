@@ -52,10 +52,26 @@ namespace ExamCreator
 
         public void resetExamProperties()
         {
+            arrayWithExams.Clear();
+            Sections.Clear();
         }
 
+        /// <summary>
+        /// A new question of the class of the given type, or null for a type that has no class.
+        /// </summary>
         public Question CreateQuestion(int type)
         {
+            switch (type)
+            {
+                case Question.MULTIPLE_CHOICE_SINGLE_SELECT: return new QuestionMultipleChoiceSingleSelect();
+                case Question.MULTIPLE_CHOICE_MULTIPLE_SELECT: return new QuestionMultipleChoiceMultipleSelect();
+                case Question.FILL_IN_THE_BLANK: return new QuestionFillInTheBlank();
+                case Question.SELECT_AND_PLACE: return new QuestionSelectAndPlace();
+                case Question.POINT_AND_SHOOT: return new QuestionPointAndShoot();
+                case Question.HOT_AREA: return new QuestionHotArea();
+                case Question.CREATE_A_TREE: return new QuestionCreateATree();
+                case Question.BUILD_LIST_AND_REORDER: return new QuestionBuildListAndReorder();
+            }
             return null;
         }
 
