@@ -125,6 +125,7 @@ namespace ExamCreator
 					oneQueArray.Add(MainForm.Lzo.Compress(Encoding.Default.GetBytes(GetCorrectAnswer(mascota, qDelimiter, int.Parse(tempArray[(i*2)-2].ToString()), int.Parse(tempArray[i*2].ToString())))));
 					oneQueArray.Add(int.Parse(tempArray[(i*2)-1].ToString()));
                     int progress = (int)(((float)i / numberOfQuestions) * 100);
+                    worker.ReportProgress(progress);
 					System.GC.Collect();
 				}
 				questionsArray.TrimToSize();
@@ -193,11 +194,11 @@ namespace ExamCreator
 					{
 						pShow=mascota.Find("Details:",sFndStart, RichTextBoxFinds.WholeWord);
 						sqFndStart=mascota.Find("(",sFndStart, RichTextBoxFinds.None);
-						// Skips the literal "Section N:" plus one following character; 9 is the
-						// length of "Section :" and the digits of N are added, so for section 12
-						// the name starts 11 characters after sFndStart.
+						// Skips the literal "Section N:"; 9 is the length of "Section :" and the
+						// digits of N are added, so for section 12 the name starts 11 characters
+						// after sFndStart. The spaces around the name are trimmed.
 						mascota.Select(sFndStart+9+i.ToString().Length, sqFndStart-(sFndStart+9+i.ToString().Length));
-                        string name = mascota.SelectedText;
+                        string name = mascota.SelectedText.Trim();
 						sqFndEnd=mascota.Find("to",sqFndStart, RichTextBoxFinds.WholeWord);
 						// The first number of the range lies between "(" and the word "to", so for
 						// "(3 to 7)" this selects "3 ".
