@@ -3,6 +3,7 @@ using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ExamCreator;
@@ -34,18 +35,37 @@ namespace Tests
         }
 
         /// <summary>
-        /// A new main window and its import wizard, clicked on to the source file page.
+        /// Opens the import wizard on a new main window as File > Import does, clicks on to the
+        /// source file page and hands it to drive; closes it if drive leaves it open.
         /// </summary>
-        static ImportWizard OpenAtSourceFile(string fileTypeRadio)
+        static void RunWizard(string fileTypeRadio, Action<ImportWizard> drive)
         {
-            new MainForm();
+            MainForm main = new MainForm();
+            main.Show();
             ImportWizard wizard = new ImportWizard();
-            wizard.Show();
-            Button next = (Button)Find(wizard, "nextButton");
-            next.PerformClick();
-            ((RadioButton)Find(wizard, fileTypeRadio)).Checked = true;
-            next.PerformClick();
-            return wizard;
+            ExceptionDispatchInfo failure = null;
+            Dialogs.Answer(() => wizard.ShowDialog(main), form =>
+            {
+                if (form != wizard)
+                    return;
+                try
+                {
+                    Button next = (Button)Find(wizard, "nextButton");
+                    next.PerformClick();
+                    ((RadioButton)Find(wizard, fileTypeRadio)).Checked = true;
+                    next.PerformClick();
+                    drive(wizard);
+                }
+                catch (Exception e)
+                {
+                    failure = ExceptionDispatchInfo.Capture(e);
+                }
+                if (!wizard.IsDisposed)
+                    wizard.Close();
+            });
+            main.Hide();
+            if (failure != null)
+                failure.Throw();
         }
 
         /// <summary>
@@ -63,6 +83,7 @@ namespace Tests
                 Application.DoEvents();
             Assert.True(Find(wizard, "continutPanouGradient").Controls[0] is ImportReady);
             next.PerformClick();
+            Assert.False(wizard.Visible);
             return (ImportProgress)typeof(ImportWizard).GetField("importProgress", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wizard);
         }
 
@@ -117,12 +138,16 @@ namespace Tests
         [Fact]
         public void TextFileImportReplacesTheOpenExamFile()
         {
-            ImportWizard wizard = OpenAtSourceFile("textRadioButton");
-            MainForm.main.arrayWithExams.Add(new Exam());
-            MainForm.Sections.Add(new Section { Name = "Old" });
-            Assert.Equal("Text files (*.txt)", Browse(wizard, Data("sample.txt")));
-            ImportProgress progress = Import(wizard, "numberWithDotRadioButton");
+            ImportProgress progress = null;
+            RunWizard("textRadioButton", wizard =>
+            {
+                MainForm.main.arrayWithExams.Add(new Exam());
+                MainForm.Sections.Add(new Section { Name = "Old" });
+                Assert.Equal("Text files (*.txt)", Browse(wizard, Data("sample.txt")));
+                progress = Import(wizard, "numberWithDotRadioButton");
+            });
 
+            Assert.True(MainForm.main.Enabled);
             Assert.Equal(100, progress.progressBar1.Value);
             Assert.Equal("Importing question 3 of 3", progress.statusLabel.Text);
             AssertSampleExam(text => text.Trim());
@@ -131,9 +156,11 @@ namespace Tests
         [Fact]
         public void RtfFileImportKeepsTheFormatting()
         {
-            ImportWizard wizard = OpenAtSourceFile("rtfRadioButton");
-            Assert.Equal("Rich Text Format files (*.rtf)", Browse(wizard, Data("sample.rtf")));
-            Import(wizard, "numberWithDotRadioButton");
+            RunWizard("rtfRadioButton", wizard =>
+            {
+                Assert.Equal("Rich Text Format files (*.rtf)", Browse(wizard, Data("sample.rtf")));
+                Import(wizard, "numberWithDotRadioButton");
+            });
 
             AssertSampleExam(rtf =>
             {
@@ -148,10 +175,12 @@ namespace Tests
         [Fact]
         public void NextWithNoFileWarnsAndStays()
         {
-            ImportWizard wizard = OpenAtSourceFile("textRadioButton");
-            Assert.Equal(new[] { "Please select a file to import" },
-                Dialogs.Answer(() => ((Button)Find(wizard, "nextButton")).PerformClick(), form => form.Close()));
-            Assert.True(Find(wizard, "continutPanouGradient").Controls[0] is ImportSourceFile);
+            RunWizard("textRadioButton", wizard =>
+            {
+                Assert.Equal(new[] { "Please select a file to import" },
+                    Dialogs.Answer(() => ((Button)Find(wizard, "nextButton")).PerformClick(), form => form.Close()));
+                Assert.True(Find(wizard, "continutPanouGradient").Controls[0] is ImportSourceFile);
+            });
         }
 
         [Fact]
@@ -168,16 +197,18 @@ namespace Tests
             {
                 string path = Path.Combine(Path.GetTempPath(), "import-" + style[0] + ".txt");
                 File.WriteAllText(path, Regex.Replace(sample, @"^(\d)\. ", style[1], RegexOptions.Multiline));
-                ImportWizard wizard = OpenAtSourceFile("textRadioButton");
-                ((TextBox)Find(wizard, "sourceFileTextBox")).Text = path;
-                Import(wizard, style[0]);
+                RunWizard("textRadioButton", wizard =>
+                {
+                    ((TextBox)Find(wizard, "sourceFileTextBox")).Text = path;
+                    Import(wizard, style[0]);
+                });
+                File.Delete(path);
 
                 Exam exam = Assert.Single(MainForm.main.arrayWithExams);
                 Assert.Equal(new[] { typeof(QuestionMultipleChoiceSingleSelect), typeof(QuestionMultipleChoiceMultipleSelect), typeof(QuestionFillInTheBlank) },
                     exam.Questions.Select(q => q.GetType()));
                 Assert.Equal("ICMP", ((QuestionFillInTheBlank)exam.Questions[2]).Answer);
                 Assert.Equal(new[] { "Addressing", "Addressing", "Tools" }, exam.Questions.Select(q => q.Section));
-                File.Delete(path);
             }
         }
 

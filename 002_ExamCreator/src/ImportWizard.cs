@@ -416,7 +416,7 @@ namespace ExamCreator
 				
 				MainForm.main.examTreeView.ExpandAll();
 				MainForm.main.examTreeView.SelectedNode=MainForm.main.examTreeView.Nodes[0];
-				this.Dispose();			
+				this.Close();			
 			}
 		}
 
