@@ -255,6 +255,7 @@ namespace ObnoRix
         /// </summary>
         private void btnReviewMarked_Click(object sender, EventArgs e)
         {
+            testEngine.markedQuestions.Clear();
             Exam exam = new Exam();
             for (int i = 0; i < listViewBuf1.Items.Count; i++)
             {
@@ -283,6 +284,7 @@ namespace ObnoRix
         /// </summary>
         private void btnReviewIncomplete_Click(object sender, EventArgs e)
         {
+            testEngine.incompleteQuestions.Clear();
             Exam exam = new Exam();
             for (int i = 0; i < listViewBuf1.Items.Count; i++)
             {
