@@ -45,6 +45,9 @@ namespace ObnoRix
         private int shown;
         private DateTime start = DateTime.Now;
         private Stopwatch stopwatch = new Stopwatch();
+        // Review hides itself rather than closing, so it is shown modeless and the last one is
+        // disposed when Review opens again.
+        private ReviewQuestions reviewQuestions;
 
         /// <summary>
         /// A question's texts, read once from its compressed fields, and its correct answer as the
@@ -312,9 +315,8 @@ namespace ObnoRix
             nextButtonBuf.Enabled = index < count - 1;
             markButtonBuf.Text = settingsList[shown][0].Equals("M") ? "Unmark" : "Mark";
             SetText(questionRichTextBox, item.text);
-            foreach (Control c in choicesPanouBuf.Controls)
-                c.Dispose();
-            choicesPanouBuf.Controls.Clear();
+            while (choicesPanouBuf.Controls.Count > 0)
+                choicesPanouBuf.Controls[0].Dispose();
             string given = (string)settingsList[shown][3];
             if (item.blank != null)
             {
@@ -473,8 +475,10 @@ namespace ObnoRix
 
         private void reviewButtonBuf_Click(object sender, EventArgs e)
         {
-            using (ReviewQuestions reviewQuestions = new ReviewQuestions(this))
-                reviewQuestions.ShowDialog();
+            if (reviewQuestions != null)
+                reviewQuestions.Dispose();
+            reviewQuestions = new ReviewQuestions(this);
+            reviewQuestions.Show();
         }
 
         private void showAnswerButtonBuf_Click(object sender, EventArgs e)
