@@ -32,6 +32,7 @@ namespace Tests
             q3.TheQuestion = @"{\rtf1\ansi Name the protocol that \b ping\b0  uses.}";
             q3.Answer = "ICMP";
             q3.Section = "Tools";
+            q3.Complexity = 10;
             return Exam(q1, q2, q3);
         }
 
@@ -235,7 +236,7 @@ namespace Tests
         {
             TestEngine e = Scenario();
             ScoreReport r = e.Grade();
-            Assert.Equal("Your Score 333/1000", Label(r, "lblYourScore"));
+            Assert.Equal("Your Score 250/1000", Label(r, "lblYourScore"));
             Assert.Equal("Passing Score 700/1000", Label(r, "lblPassingScore"));
             Assert.Equal("Fail", Label(r, "gradeLabelBuf"));
             Assert.Equal("Networks", Label(r, "examNameLabelBuf"));
