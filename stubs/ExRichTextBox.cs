@@ -17,5 +17,15 @@ namespace Khendys.Controls
 		public RtfColor HiglightColor { get { return highlightColor; } set { highlightColor = value; } }
 
 		public StampActions StampAction { get { return stampAction; } set { stampAction = value; } }
+
+		/// <summary>
+		/// Mono's RichTextBox sometimes leaves the selection empty when a new one overlaps the
+		/// last; clearing it first makes every selection take.
+		/// </summary>
+		public new void Select(int start, int length)
+		{
+			SelectionLength = 0;
+			base.Select(start, length);
+		}
 	}
 }

@@ -15,15 +15,6 @@ namespace Tests
     {
         static readonly string binDir = Path.GetDirectoryName(new Uri(typeof(ImportTests).Assembly.CodeBase).LocalPath);
 
-        static ImportTests()
-        {
-            // xunit shadow-copies ExamCreator.exe to a folder of its own, away from the user32
-            // stand-in that Mono looks for beside it; the stand-in is put beside the copy too.
-            string copyDir = Path.GetDirectoryName(typeof(ImportWizard).Assembly.Location);
-            if (!File.Exists(Path.Combine(copyDir, "libuser32stub.so")))
-                File.Copy(Path.Combine(binDir, "libuser32stub.so"), Path.Combine(copyDir, "libuser32stub.so"));
-        }
-
         static string Data(string name)
         {
             return Path.GetFullPath(Path.Combine(binDir, "..", "..", "..", "data", name));
@@ -127,6 +118,7 @@ namespace Tests
             Assert.Equal(new[] { "Addressing", "Tools" }, MainForm.Sections.Select(s => s.Name));
             Assert.Equal(new[] { 2, 1 }, MainForm.Sections.Select(s => s.Questions));
             Assert.Equal(new[] { "Addressing", "Addressing", "Tools" }, exam.Questions.Select(q => q.Section));
+            Assert.Equal("Ping sends echo requests.", plain(q3.Explanation));
             Assert.Equal(new[] { "(none)", "Addressing", "Tools" }, new SectionsConverter().GetStandardValues(null).Cast<string>());
 
             TreeNode root = Assert.Single(MainForm.main.examTreeView.Nodes.Cast<TreeNode>());
@@ -207,6 +199,7 @@ namespace Tests
                 Exam exam = Assert.Single(MainForm.main.arrayWithExams);
                 Assert.Equal(new[] { typeof(QuestionMultipleChoiceSingleSelect), typeof(QuestionMultipleChoiceMultipleSelect), typeof(QuestionFillInTheBlank) },
                     exam.Questions.Select(q => q.GetType()));
+                Assert.Equal("Which mask is /24?", ((QuestionMultipleChoiceSingleSelect)exam.Questions[0]).TheQuestion.Trim());
                 Assert.Equal("ICMP", ((QuestionFillInTheBlank)exam.Questions[2]).Answer);
                 Assert.Equal(new[] { "Addressing", "Addressing", "Tools" }, exam.Questions.Select(q => q.Section));
             }
