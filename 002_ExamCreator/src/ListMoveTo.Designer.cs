@@ -106,6 +106,7 @@ namespace ExamCreator
             this.examComboBox.Name = "examComboBox";
             this.examComboBox.Size = new System.Drawing.Size(141, 21);
             this.examComboBox.TabIndex = 6;
+            this.examComboBox.SelectedIndexChanged += new System.EventHandler(this.examComboBox_SelectedIndexChanged);
             // 
             // label2
             // 
@@ -152,6 +153,7 @@ namespace ExamCreator
             // moveButton
             // 
             this.moveButton.AutoSize = true;
+            this.moveButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.moveButton.Location = new System.Drawing.Point(6, 19);
             this.moveButton.Name = "moveButton";
             this.moveButton.Size = new System.Drawing.Size(64, 23);

@@ -22,17 +22,22 @@ namespace ExamCreator
 
             if(principal.arrayWithExams.Count!=0)
             {
-                // The question list is filled once, from the first exam's questions. Entry 0 is
-                // blank and means "exam only". Entry n selects question node n-1.
                 examComboBox.SelectedIndex = 0;
-                ((ComboBox)questionNumberComboBox).Items.Add("");
-
-                for (int i = 1; i <= principal.arrayWithExams[0].Questions.Count; i++)
-                {
-                    ((ComboBox)questionNumberComboBox).Items.Add(i);
-                }
-                questionNumberComboBox.SelectedIndex = 0;
             }
+        }
+
+        private void examComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // The question list holds the selected exam's questions. Entry 0 is blank and means
+            // "exam only". Entry n selects question node n-1.
+            ((ComboBox)questionNumberComboBox).Items.Clear();
+            ((ComboBox)questionNumberComboBox).Items.Add("");
+
+            for (int i = 1; i <= principal.arrayWithExams[examComboBox.SelectedIndex].Questions.Count; i++)
+            {
+                ((ComboBox)questionNumberComboBox).Items.Add(i);
+            }
+            questionNumberComboBox.SelectedIndex = 0;
         }
 
         private void closeButton_Click(object sender, EventArgs e)

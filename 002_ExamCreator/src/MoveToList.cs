@@ -194,6 +194,7 @@ namespace ExamCreator
             // moveButton
             // 
             this.moveButton.AutoSize = true;
+            this.moveButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.moveButton.Location = new System.Drawing.Point(6, 19);
             this.moveButton.Name = "moveButton";
             this.moveButton.Size = new System.Drawing.Size(64, 23);
