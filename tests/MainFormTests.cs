@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using ExamCreator;
@@ -102,6 +103,7 @@ namespace Tests
             TreeNode examA = root.Nodes[0];
             Click(form, examA, "singleSelectToolStripMenuItem");
             Click(form, examA, "hotAreaToolStripMenuItem");
+            Click(form, examA, "buildListAndReorderToolStripMenuItem");
             form.arrayWithExams[0].Questions[1].Section = "Routing";
 
             form.examTreeView.SelectedNode = root;
@@ -111,7 +113,7 @@ namespace Tests
             Assert.Empty(form.examsListView.Items);
 
             form.examTreeView.SelectedNode = examA;
-            Assert.Equal(2, form.examsListView.Items.Count);
+            Assert.Equal(3, form.examsListView.Items.Count);
             ListViewItem second = form.examsListView.Items[1];
             Assert.Equal(new[] { "Question 2", "Hot area", "Routing" },
                 new[] { second.SubItems[0].Text, second.SubItems[1].Text, second.SubItems[2].Text });
@@ -123,20 +125,15 @@ namespace Tests
             Assert.Equal(5, GridEntry(form.propertyGrid1, "Complexity").Value);
             GridItem section = GridEntry(form.propertyGrid1, "Section");
             Assert.Equal(new object[] { "(none)", "Routing" },
-                new List<object>((IEnumerable<object>)(object)ToList(section.PropertyDescriptor.Converter.GetStandardValues())).ToArray());
+                new List<object>(section.PropertyDescriptor.Converter.GetStandardValues().Cast<object>()).ToArray());
             Assert.False(MainForm.hac.Visible);
 
             form.examTreeView.SelectedNode = examA.Nodes[1];
             Assert.True(MainForm.hac.Visible);
+            form.examTreeView.SelectedNode = examA.Nodes[2];
+            Assert.False(MainForm.hac.Visible);
+            Assert.True(form.contentsPanouBuf.Controls.OfType<BuildListAndReorder>().Single().Visible);
             form.Close();
-        }
-
-        static List<object> ToList(System.Collections.ICollection values)
-        {
-            List<object> list = new List<object>();
-            foreach (object value in values)
-                list.Add(value);
-            return list;
         }
 
         [Fact]
@@ -213,22 +210,24 @@ namespace Tests
                 });
             };
 
-            moveToB(1);
-            Assert.Equal(new[] { a[0], a[2] }, form.arrayWithExams[0].Questions.ToArray());
-            Assert.Equal(new[] { b1, a[1] }, form.arrayWithExams[1].Questions.ToArray());
-            Assert.Equal(new[] { "Question 1", "Question 2" }, Texts(examA.Nodes).ToArray());
-            Assert.Equal(new[] { "Question 1", "Question 2" }, Texts(examB.Nodes).ToArray());
+            // the last question: the move selects the next node, in the other exam
+            moveToB(2);
+            Assert.Equal(new[] { b1, a[2] }, form.arrayWithExams[1].Questions.ToArray());
             Assert.Equal(2, form.examsListView.Items.Count);
-            Assert.Equal("Question 2", form.examsListView.Items[1].Text);
-            Assert.Equal("Hot area", form.examsListView.Items[1].SubItems[1].Text);
+
+            moveToB(0);
+            Assert.Equal(new[] { a[1] }, form.arrayWithExams[0].Questions.ToArray());
+            Assert.Equal(new[] { b1, a[2], a[0] }, form.arrayWithExams[1].Questions.ToArray());
+            Assert.Equal(new[] { "Question 1" }, Texts(examA.Nodes).ToArray());
+            Assert.Equal(new[] { "Question 1", "Question 2", "Question 3" }, Texts(examB.Nodes).ToArray());
+            Assert.Single(form.examsListView.Items);
+            Assert.Equal("Question 1", form.examsListView.Items[0].Text);
+            Assert.Equal("Fill in the blank", form.examsListView.Items[0].SubItems[1].Text);
             Assert.True(form.Enabled);
 
-            // the last question, then the only one left
-            moveToB(1);
-            Assert.Single(form.examsListView.Items);
+            // the only question left
             moveToB(0);
             Assert.Empty(form.examsListView.Items);
-            Assert.Equal(new[] { b1, a[1], a[2], a[0] }, form.arrayWithExams[1].Questions.ToArray());
             Assert.Equal("Question 4", examB.Nodes[3].Text);
             form.Close();
         }
