@@ -81,9 +81,9 @@ namespace ObnoRix
 		private void chkEnableViewAns_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(chkEnableViewAns.Checked)
-				main.showAnswerButton = true;
+				main.showViewAnswersButton = true;
 			else
-				main.showAnswerButton = false;
+				main.showViewAnswersButton = false;
 		}
 
 		private void chkEnableCalcu_CheckedChanged(object sender, System.EventArgs e)
