@@ -84,7 +84,7 @@ namespace ObnoRix
             RectangleF Rectangle1;
             RectangleF Rectangle2;
 
-            picture1 = System.Drawing.Image.FromFile(System.IO.Directory.GetParent(System.IO.Directory.GetCurrentDirectory()) + @"\history\Captured" + poz + ".jpg");
+            picture1 = System.Drawing.Image.FromFile(Path.Combine(System.IO.Directory.GetParent(System.IO.Directory.GetCurrentDirectory()).FullName, "history", "Captured" + poz + ".jpg"));
             // This trims 12 px from the left, top and right, and 48 px from the bottom, where the
             // button row sits. A 647x505 client gives a 623x445 source region.
             Rectangle1 = new Rectangle(12, 12, picture1.Width - 24, picture1.Height - 60);
@@ -93,7 +93,10 @@ namespace ObnoRix
             // PaperSize is in hundredths of an inch, so Letter at 850x1100 fills the full width
             // and the top 550 units.
             Rectangle2 = new Rectangle(0, 0, width, height / 2);
-            g1.DrawImage(picture1, Rectangle2, Rectangle1, GraphicsUnit.Pixel);
+            // The part is cut out first: libgdiplus scales a source rectangle wrongly on a
+            // printer page, which pushed the right side of the report off the paper.
+            using (Image part = ((Bitmap)picture1).Clone(Rectangle1, picture1.PixelFormat))
+                g1.DrawImage(part, Rectangle2);
             // Image.FromFile keeps the file locked until disposed, and the next print needs to
             // overwrite it.
             picture1.Dispose();
@@ -120,7 +123,7 @@ namespace ObnoRix
             // bitmap is saved.
             f1.ReleaseHdc(dc1);
             tg.ReleaseHdc(dc2);
-            myImage.Save(System.IO.Directory.GetParent(System.IO.Directory.GetCurrentDirectory()) + @"\history\Captured" + poz + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);                
+            myImage.Save(Path.Combine(System.IO.Directory.GetParent(System.IO.Directory.GetCurrentDirectory()).FullName, "history", "Captured" + poz + ".jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);                
         }
         private void btnViewAns_Click(object sender, EventArgs e)
         {

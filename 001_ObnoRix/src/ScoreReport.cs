@@ -740,7 +740,10 @@ namespace ObnoRix
                 // aspect ratio is not kept. PaperSize is in hundredths of an inch, which matches
                 // the printer Graphics' default unit.
                 RectangleF rDest = new Rectangle(0, 0, nPaperWidth, nPaperHeight / 2);
-                g1.DrawImage(captImage, rDest, rSelect, GraphicsUnit.Pixel);
+                // The part is cut out first: libgdiplus scales a source rectangle wrongly on a
+                // printer page, which pushed the right side of the report off the paper.
+                using (Image part = ((Bitmap)captImage).Clone(rSelect, captImage.PixelFormat))
+                    g1.DrawImage(part, rDest);
             }
         }
 
