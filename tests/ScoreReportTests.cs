@@ -122,5 +122,71 @@ namespace Tests
             report.btnExit.PerformClick();
             Assert.True(form.IsDisposed);
         }
+
+        /// <summary>
+        /// The color of the capture at the center of a control of the captured window.
+        /// </summary>
+        static Color CapturedAt(Bitmap capture, Control captured, Control control)
+        {
+            Point p = captured.PointToClient(control.PointToScreen(new Point(control.Width / 2, control.Height / 2)));
+            return capture.GetPixel(p.X, p.Y);
+        }
+
+        [Fact]
+        public void PrintReportCapturesTheReport()
+        {
+            Form1 form = Form1Tests.NewForm1();
+            form.Show();
+            ScoreReport report = NewReport(form, 812.4);
+            form.ShowScoreReport(report);
+            Application.DoEvents();
+            File.Delete("Captured.jpg");
+            Dialogs.Answer(() => report.btnPrintReport.PerformClick(), f => f.Close());
+            using (Bitmap captured = new Bitmap("Captured.jpg"))
+            {
+                Assert.Equal(report.ClientSize, captured.Size);
+                Color fill = CapturedAt(captured, report, Find(report, "lblYourScoreFill"));
+                Assert.True(fill.G > 90 && fill.R < 60 && fill.B < 60, fill.ToString());
+            }
+            form.Close();
+        }
+
+        [Fact]
+        public void FormScoreReportShowsViewsPrintsAndCloses()
+        {
+            WholeExam whole = new WholeExam();
+            whole.arrayWithExams = exams;
+            whole.examInfo = examInfo;
+            whole.examProperties = examProperties;
+            whole.settingsList = settingsList;
+            ScoreReport report = NewReport(null, 650, true);
+            FormScoreReport viewer = new FormScoreReport(report, 7, whole);
+            viewer.Show();
+            Application.DoEvents();
+            Assert.True(report.Visible);
+            Assert.Equal(DockStyle.Fill, report.Dock);
+            Assert.False(report.btnPrintReport.Visible);
+            Assert.Equal("Fail", Find(report, "gradeLabelBuf").Text);
+
+            ((Button)viewer.Controls["btnViewAns"]).PerformClick();
+            ReviewAnswers review = Opened<ReviewAnswers>();
+            Assert.Equal(2, ((ListView)Find(review, "answersListViewBuf")).Items.Count);
+            review.Close();
+
+            string history = Path.Combine(Directory.GetParent(Directory.GetCurrentDirectory()).FullName, "history");
+            Directory.CreateDirectory(history);
+            string capture = Path.Combine(history, "Captured7.jpg");
+            File.Delete(capture);
+            Dialogs.Answer(() => ((Button)viewer.Controls["btnPrint"]).PerformClick(), f => f.Close());
+            using (Bitmap captured = new Bitmap(capture))
+            {
+                Assert.Equal(viewer.ClientSize, captured.Size);
+                Color fill = CapturedAt(captured, viewer, Find(report, "lblYourScoreFill"));
+                Assert.True(fill.R > 180 && fill.G < 60 && fill.B < 60, fill.ToString());
+            }
+
+            ((Button)viewer.Controls["btnClose"]).PerformClick();
+            Assert.True(viewer.IsDisposed);
+        }
     }
 }
