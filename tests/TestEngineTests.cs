@@ -61,9 +61,9 @@ namespace Tests
         }
 
         // Question 1 right, 2 unanswered and marked, 3 wrong.
-        static TestEngine Scenario()
+        static TestEngine Scenario(Form1 main)
         {
-            TestEngine e = new TestEngine(new Form1(), Sample());
+            TestEngine e = new TestEngine(main, Sample());
             Check(e, 1, true);
             Click(e, "nextButtonBuf");
             Click(e, "markButtonBuf");
@@ -85,6 +85,13 @@ namespace Tests
             return rows;
         }
 
+        // Ends the exam with its End Exam button and gives the report the window shows.
+        static ScoreReport End(Form1 main, TestEngine e)
+        {
+            Click(e, "endExamButtonBuf");
+            return (ScoreReport)Find(main, "contentsPanouBuf").Controls[0];
+        }
+
         static string Label(ScoreReport r, string name)
         {
             return Find(r, name).Text;
@@ -93,7 +100,7 @@ namespace Tests
         [Fact]
         public void AnswersAreKeptAndShownOnReturn()
         {
-            TestEngine e = new TestEngine(new Form1(), Sample());
+            TestEngine e = new TestEngine(Form1Tests.NewForm1(), Sample());
             Assert.Equal("Item 1 of 3", e.itemsLabelBuf.Text);
             Assert.Equal("Which mask is /24?", Find(e, "questionRichTextBox").Text);
             Check(e, 1, true);
@@ -114,7 +121,7 @@ namespace Tests
         [Fact]
         public void MarkMarksAndUnmarks()
         {
-            TestEngine e = new TestEngine(new Form1(), Sample());
+            TestEngine e = new TestEngine(Form1Tests.NewForm1(), Sample());
             Click(e, "markButtonBuf");
             Assert.Equal("M", e.settingsList[0][0]);
             Click(e, "markButtonBuf");
@@ -124,7 +131,7 @@ namespace Tests
         [Fact]
         public void ReviewWalksMarkedAndIncompleteQuestions()
         {
-            TestEngine e = Scenario();
+            TestEngine e = Scenario(Form1Tests.NewForm1());
             Assert.Equal("M|2|Incomplete", Review(e, "btnReviewMarked")[1]);
             Assert.Equal("Item 1 of 1", e.itemsLabelBuf.Text);
             Assert.Equal("Which ranges are private?", Find(e, "questionRichTextBox").Text);
@@ -146,14 +153,14 @@ namespace Tests
         [Fact]
         public void OptionalButtonsPauseShowAnswerAndCalculator()
         {
-            Form1 main = new Form1();
+            Form1 main = Form1Tests.NewForm1();
             main.showPreviousReviewButtons = main.showAnswerButton = main.showPauseButton = main.showCalculator = false;
             TestEngine off = new TestEngine(main, Sample());
             foreach (string name in new[] { "previousButtonBuf", "reviewButtonBuf", "showAnswerButtonBuf", "pauseButtonBuf", "calculatorButtonBuf" })
                 Assert.False(Find(off, name).Visible, name);
             Assert.True(Find(off, "nextButtonBuf").Visible && Find(off, "markButtonBuf").Visible && Find(off, "endExamButtonBuf").Visible);
 
-            TestEngine e = new TestEngine(new Form1(), Sample());
+            TestEngine e = new TestEngine(main = Form1Tests.NewForm1(), Sample());
             Assert.True(Find(e, "reviewButtonBuf").Visible && Find(e, "calculatorButtonBuf").Visible);
             Assert.Equal("Correct answer: B\n\n24 bits of ones.", Dialogs.Answer(() => Click(e, "showAnswerButtonBuf"), f => f.Close()).Single());
             Click(e, "pauseButtonBuf");
@@ -161,14 +168,14 @@ namespace Tests
             Thread.Sleep(1100);
             Click(e, "pauseButtonBuf");
             Assert.True(Find(e, "questionPanouBuf").Visible);
-            Assert.Equal("00:00:00", Label(e.Grade(), "lblExamElapsed"));
+            Assert.Equal("00:00:00", Label(End(main, e), "lblExamElapsed"));
             Click(e, "calculatorButtonBuf");
         }
 
         [Fact]
         public void RandomizedOrderIsGradedAgainstTheRightChoices()
         {
-            Form1 main = new Form1();
+            Form1 main = Form1Tests.NewForm1();
             main.randomizeQuestions = main.randomizeChoices = true;
             WholeExam w = Sample();
             ((QuestionMultipleChoiceSingleSelect)w.arrayWithExams[0].Questions[0]).AllowShufleChoices = true;
@@ -180,7 +187,7 @@ namespace Tests
                     continue;
                 e.SetRtfOnPanels(pos);
                 ((RadioButton)Choices(e).Cast<Control>().Single(c => c.Text.EndsWith("255.255.255.0"))).Checked = true;
-                ScoreReport r = e.Grade();
+                ScoreReport r = End(main, e);
                 Assert.Equal(true, r.examInfo[pos]);
                 Assert.Equal("A", r.examProperties[pos]);
                 Assert.True(((QuestionMultipleChoiceSingleSelect)w.arrayWithExams[0].Questions[0]).Answers[1].Corect);
@@ -195,17 +202,18 @@ namespace Tests
         {
             WholeExam w = Sample();
             ((QuestionMultipleChoiceMultipleSelect)w.arrayWithExams[0].Questions[1]).CheckNumberOfSelected = true;
-            TestEngine e = new TestEngine(new Form1(), w);
+            Form1 main = Form1Tests.NewForm1();
+            TestEngine e = new TestEngine(main, w);
             Check(e, 0, true);
             Click(e, "nextButtonBuf");
             Check(e, 0, true);
-            Assert.Equal(new object[] { false, false, false }, e.Grade().examInfo.ToArray());
+            Assert.Equal(new object[] { false, false, false }, End(main, e).examInfo.ToArray());
             Check(e, 1, true);
             Check(e, 2, true);
             Assert.Equal("A, B", e.settingsList[1][3]);
             Check(e, 1, false);
             Check(e, 2, true);
-            Assert.Equal(new object[] { false, true, false }, e.Grade().examInfo.ToArray());
+            Assert.Equal(new object[] { false, true, false }, End(main, e).examInfo.ToArray());
         }
 
         [Fact]
@@ -222,20 +230,21 @@ namespace Tests
                 q.TrimCandidatesResponse = i != 5;
                 questions.Add(q);
             }
-            TestEngine e = new TestEngine(new Form1(), Exam(questions.ToArray()));
+            Form1 main = Form1Tests.NewForm1();
+            TestEngine e = new TestEngine(main, Exam(questions.ToArray()));
             for (int i = 0; i < typed.Length; i++)
             {
                 e.SetRtfOnPanels(i);
                 Choices(e)[0].Text = typed[i];
             }
-            Assert.Equal(new object[] { false, true, true, false, true, false }, e.Grade().examInfo.ToArray());
+            Assert.Equal(new object[] { false, true, true, false, true, false }, End(main, e).examInfo.ToArray());
         }
 
         [Fact]
         public void EndExamReportsTheWeightedScore()
         {
-            TestEngine e = Scenario();
-            ScoreReport r = e.Grade();
+            Form1 main = Form1Tests.NewForm1();
+            ScoreReport r = End(main, Scenario(main));
             Assert.Equal("Your Score 250/1000", Label(r, "lblYourScore"));
             Assert.Equal("Passing Score 700/1000", Label(r, "lblPassingScore"));
             Assert.Equal("Fail", Label(r, "gradeLabelBuf"));
@@ -246,7 +255,6 @@ namespace Tests
                 .Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))));
             Assert.Equal(new object[] { "B", "A, C", "ICMP" }, r.examProperties.ToArray());
             Assert.Equal(new object[] { "B", "", "UDP" }, r.settingsList1.Select(s => s[3]).ToArray());
-            Click(e, "endExamButtonBuf");
         }
     }
 }

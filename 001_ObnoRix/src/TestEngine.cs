@@ -422,7 +422,7 @@ namespace ObnoRix
         /// The score report of the run: Complexity weighs each question answered right, out of
         /// 1000; per section the number of items and the percent right.
         /// </summary>
-        public ScoreReport Grade()
+        private ScoreReport Grade()
         {
             double right = 0, total = 0;
             ArrayList examInfo = new ArrayList(), examProperties = new ArrayList(), infoList = new ArrayList();
