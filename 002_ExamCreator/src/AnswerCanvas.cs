@@ -10,9 +10,49 @@ namespace ExamCreator
     /// </summary>
     public class AnswerCanvas : PanouBuf
     {
+        private Pen zonePen = new Pen(Color.OrangeRed, 1f);
+
+        public AnswerCanvas()
+        {
+            this.AutoScroll = true;
+            this.BackColor = Color.DarkGray;
+        }
+
         public void RepaintAnswer()
         {
-            Invalidate();
+            Image image = BackgroundOf(MainForm.SelectedQuestion);
+            this.AutoScrollMinSize = image == null ? Size.Empty : image.Size;
+            Refresh();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Image image = BackgroundOf(MainForm.SelectedQuestion);
+            if (image == null)
+                return;
+            e.Graphics.TranslateTransform(AutoScrollPosition.X, AutoScrollPosition.Y);
+            e.Graphics.DrawImage(image, 0, 0, image.Width, image.Height);
+            QuestionPointAndShoot question = MainForm.SelectedQuestion as QuestionPointAndShoot;
+            if (question == null)
+                return;
+            e.Graphics.DrawRectangle(zonePen, question.Zone.Zone);
+            foreach (RectangleF handle in question.Zone.GetHotZones())
+            {
+                e.Graphics.FillRectangle(Brushes.White, handle);
+                e.Graphics.DrawRectangle(Pens.Black, handle.X, handle.Y, handle.Width, handle.Height);
+            }
+        }
+
+        private static Image BackgroundOf(Question question)
+        {
+            if (question is QuestionSelectAndPlace)
+                return ((QuestionSelectAndPlace)question).RealBackgroundImage;
+            if (question is QuestionPointAndShoot)
+                return ((QuestionPointAndShoot)question).RealBackgroundImage;
+            if (question is QuestionHotArea)
+                return ((QuestionHotArea)question).RealBackgroundImage;
+            return null;
         }
     }
 }

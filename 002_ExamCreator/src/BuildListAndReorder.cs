@@ -1,3 +1,5 @@
+using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -56,6 +58,7 @@ namespace ExamCreator
         private LabelBuf labelBuf2;
         private Button button1;
         private Button button2;
+        private QuestionBuildListAndReorder question;
 
         public BuildListAndReorder()
         {
@@ -67,6 +70,166 @@ namespace ExamCreator
         /// </summary>
         public void LoadQuestion(QuestionBuildListAndReorder question)
         {
+            // Filling the text boxes raises their TextChanged, so the question is attached last.
+            this.question = null;
+            SetText(this.questionTextBox, question.TheQuestion);
+            SetText(this.explanationTextBox, question.Explanation);
+            this.labelBuf1.Text = question.AnswerChoicesTitle;
+            this.labelBuf3.Text = question.AnswerChoicesTitle;
+            this.labelBuf2.Text = question.OrderedListTitle;
+            this.listBox1.Items.Clear();
+            foreach (string s in question.AnswerChoicesList)
+                this.listBox1.Items.Add(s);
+            this.question = question;
+            FillAnswerLists();
+        }
+
+        private static void SetText(ExRichTextBox box, string text)
+        {
+            if (text.StartsWith(@"{\rtf"))
+                box.Rtf = text;
+            else
+                box.Text = text;
+        }
+
+        /// <summary>
+        /// The Answer tab shows the ordered list, and beside it the choices not yet in it.
+        /// </summary>
+        private void FillAnswerLists()
+        {
+            ArrayList left = new ArrayList(question.AnswerChoicesList);
+            this.listBox2.Items.Clear();
+            foreach (string s in question.OrderedList)
+            {
+                this.listBox2.Items.Add(s);
+                left.Remove(s);
+            }
+            this.listBox3.Items.Clear();
+            foreach (string s in left)
+                this.listBox3.Items.Add(s);
+        }
+
+        /// <summary>
+        /// The ordered list holds only choices: when a changed or deleted choice is now more often
+        /// in the ordered list than among the choices, one of its places takes the new text, or
+        /// goes when there is none.
+        /// </summary>
+        private void MendOrderedList(string old, string replacement)
+        {
+            int inChoices = 0, inOrdered = 0;
+            foreach (string s in question.AnswerChoicesList)
+                if (s == old) inChoices++;
+            foreach (string s in question.OrderedList)
+                if (s == old) inOrdered++;
+            if (inOrdered <= inChoices)
+                return;
+            int i = question.OrderedList.IndexOf(old);
+            if (replacement == null)
+                question.OrderedList.RemoveAt(i);
+            else
+                question.OrderedList[i] = replacement;
+        }
+
+        private static void MoveItem(ListBox box, ArrayList list, int step)
+        {
+            int i = box.SelectedIndex;
+            if (i < 0 || i + step < 0 || i + step >= list.Count)
+                return;
+            object item = list[i];
+            list.RemoveAt(i);
+            list.Insert(i + step, item);
+            box.Items.RemoveAt(i);
+            box.Items.Insert(i + step, item);
+            box.SelectedIndex = i + step;
+        }
+
+        private void questionTextBox_TextChanged(object sender, EventArgs e)
+        {
+            if (question != null)
+                question.TheQuestion = this.questionTextBox.Text;
+        }
+
+        private void explanationTextBox_TextChanged(object sender, EventArgs e)
+        {
+            if (question != null)
+                question.Explanation = this.explanationTextBox.Text;
+        }
+
+        private void addButton_Click(object sender, EventArgs e)
+        {
+            AddAnswerChoice.CHOICE = string.Empty;
+            new AddAnswerChoice(string.Empty).ShowDialog();
+            if (AddAnswerChoice.CHOICE == string.Empty)
+                return;
+            question.AnswerChoicesList.Add(AddAnswerChoice.CHOICE);
+            this.listBox1.Items.Add(AddAnswerChoice.CHOICE);
+            FillAnswerLists();
+        }
+
+        private void changeButton_Click(object sender, EventArgs e)
+        {
+            int i = this.listBox1.SelectedIndex;
+            if (i < 0)
+                return;
+            string old = (string)question.AnswerChoicesList[i];
+            AddAnswerChoice.CHOICE = string.Empty;
+            new AddAnswerChoice(old).ShowDialog();
+            if (AddAnswerChoice.CHOICE == string.Empty)
+                return;
+            question.AnswerChoicesList[i] = AddAnswerChoice.CHOICE;
+            this.listBox1.Items[i] = AddAnswerChoice.CHOICE;
+            MendOrderedList(old, AddAnswerChoice.CHOICE);
+            FillAnswerLists();
+        }
+
+        private void deleteButton_Click(object sender, EventArgs e)
+        {
+            int i = this.listBox1.SelectedIndex;
+            if (i < 0)
+                return;
+            string old = (string)question.AnswerChoicesList[i];
+            question.AnswerChoicesList.RemoveAt(i);
+            this.listBox1.Items.RemoveAt(i);
+            MendOrderedList(old, null);
+            FillAnswerLists();
+        }
+
+        private void upButton_Click(object sender, EventArgs e)
+        {
+            MoveItem(this.listBox1, question.AnswerChoicesList, -1);
+            FillAnswerLists();
+        }
+
+        private void downButton_Click(object sender, EventArgs e)
+        {
+            MoveItem(this.listBox1, question.AnswerChoicesList, 1);
+            FillAnswerLists();
+        }
+
+        private void moveButton_Click(object sender, EventArgs e)
+        {
+            if (this.listBox3.SelectedIndex < 0)
+                return;
+            question.OrderedList.Add(this.listBox3.SelectedItem);
+            FillAnswerLists();
+        }
+
+        private void removeButton_Click(object sender, EventArgs e)
+        {
+            if (this.listBox2.SelectedIndex < 0)
+                return;
+            question.OrderedList.RemoveAt(this.listBox2.SelectedIndex);
+            FillAnswerLists();
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            MoveItem(this.listBox2, question.OrderedList, -1);
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            MoveItem(this.listBox2, question.OrderedList, 1);
         }
 
         protected override void Dispose(bool disposing)
@@ -200,6 +363,7 @@ namespace ExamCreator
             this.deleteButton.TabIndex = 6;
             this.deleteButton.Text = "Delete";
             this.deleteButton.UseVisualStyleBackColor = true;
+            this.deleteButton.Click += new System.EventHandler(this.deleteButton_Click);
             // 
             // changeButton
             // 
@@ -209,6 +373,7 @@ namespace ExamCreator
             this.changeButton.TabIndex = 5;
             this.changeButton.Text = "Change";
             this.changeButton.UseVisualStyleBackColor = true;
+            this.changeButton.Click += new System.EventHandler(this.changeButton_Click);
             // 
             // addButton
             // 
@@ -218,6 +383,7 @@ namespace ExamCreator
             this.addButton.TabIndex = 4;
             this.addButton.Text = "Add";
             this.addButton.UseVisualStyleBackColor = true;
+            this.addButton.Click += new System.EventHandler(this.addButton_Click);
             // 
             // listBox1
             // 
@@ -237,6 +403,7 @@ namespace ExamCreator
             this.downButton.Size = new Size(30, 30);
             this.downButton.TabIndex = 2;
             this.downButton.UseVisualStyleBackColor = true;
+            this.downButton.Click += new System.EventHandler(this.downButton_Click);
             // 
             // upButton
             // 
@@ -247,6 +414,7 @@ namespace ExamCreator
             this.upButton.Size = new Size(30, 30);
             this.upButton.TabIndex = 1;
             this.upButton.UseVisualStyleBackColor = true;
+            this.upButton.Click += new System.EventHandler(this.upButton_Click);
             // 
             // labelBuf1
             // 
@@ -296,6 +464,7 @@ namespace ExamCreator
             this.explanationTextBox.TabIndex = 50;
             this.explanationTextBox.Text = "";
             this.explanationTextBox.TextColor = RtfColor.Black;
+            this.explanationTextBox.TextChanged += new System.EventHandler(this.explanationTextBox_TextChanged);
             // 
             // shadowLabel1
             // 
@@ -340,6 +509,7 @@ namespace ExamCreator
             this.questionTextBox.TabIndex = 53;
             this.questionTextBox.Text = "";
             this.questionTextBox.TextColor = RtfColor.Black;
+            this.questionTextBox.TextChanged += new System.EventHandler(this.questionTextBox_TextChanged);
             // 
             // shadowLabel3
             // 
@@ -395,6 +565,7 @@ namespace ExamCreator
             this.removeButton.TabIndex = 10;
             this.removeButton.Text = "Remove >>";
             this.removeButton.UseVisualStyleBackColor = true;
+            this.removeButton.Click += new System.EventHandler(this.removeButton_Click);
             // 
             // moveButton
             // 
@@ -404,6 +575,7 @@ namespace ExamCreator
             this.moveButton.TabIndex = 9;
             this.moveButton.Text = "<< Move";
             this.moveButton.UseVisualStyleBackColor = true;
+            this.moveButton.Click += new System.EventHandler(this.moveButton_Click);
             // 
             // listBox3
             // 
@@ -452,6 +624,7 @@ namespace ExamCreator
             this.button1.Size = new Size(30, 30);
             this.button1.TabIndex = 4;
             this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // button2
             // 
@@ -462,6 +635,7 @@ namespace ExamCreator
             this.button2.Size = new Size(30, 30);
             this.button2.TabIndex = 3;
             this.button2.UseVisualStyleBackColor = true;
+            this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
             // tabPage2
             // 
