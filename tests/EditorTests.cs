@@ -306,7 +306,9 @@ namespace Tests
             question.RealBackgroundImage = Image.FromFile(MakeImage(Color.Blue, 80, 60, ImageFormat.Png, ".png"));
             MethodInfo mouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
             Bitmap firstShot = null, secondShot = null;
-            Dialogs.Answer(() => new PointAndShootPreview(question).ShowDialog(), f =>
+            Form caller = new Form();
+            caller.Show();
+            Dialogs.Answer(() => new PointAndShootPreview(question).ShowDialog(caller), f =>
             {
                 Control canvas = f.Controls.Find("continutAnswerPanouBuf", true)[0];
                 mouseDown.Invoke(canvas, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 20, 20, 0) });
@@ -320,6 +322,9 @@ namespace Tests
             Assert.Equal(Color.Blue.ToArgb(), firstShot.GetPixel(70, 10).ToArgb());
             Assert.Equal(Color.Blue.ToArgb(), secondShot.GetPixel(26, 20).ToArgb());
             Assert.Equal(Color.OrangeRed.ToArgb(), secondShot.GetPixel(56, 40).ToArgb());
+            // OK gives the caller back
+            Assert.True(caller.Enabled);
+            caller.Dispose();
         }
 
         [Fact]

@@ -189,7 +189,7 @@ namespace ExamCreator
 		#region private void button2_Click(object sender, System.EventArgs e)
 		private void button2_Click(object sender, System.EventArgs e)
 		{
-			this.Dispose();
+			this.Close();
 		}
 		#endregion
 		
