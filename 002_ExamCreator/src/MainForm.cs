@@ -207,6 +207,9 @@ namespace ExamCreator
             //the list shows the section of each question
             if (SelectedQuestion != null)
                 ShowExamQuestions(examTreeView.SelectedNode.Parent.Index);
+            //the build list editor shows the titles
+            if (SelectedQuestion is QuestionBuildListAndReorder)
+                buildListAndReorder.LoadQuestion((QuestionBuildListAndReorder)SelectedQuestion);
         }
 
         private void addExamToolStripMenuItem_Click(object sender, EventArgs e)
