@@ -399,7 +399,7 @@ namespace ObnoRix
             settingsList[shown][3] = given;
         }
 
-        private bool Right(int i)
+        private bool AnsweredRight(int i)
         {
             string given = (string)settingsList[i][3];
             QuestionFillInTheBlank blank = items[i].blank;
@@ -431,7 +431,7 @@ namespace ObnoRix
             for (int i = 0; i < items.Count; i++)
             {
                 Question q = arrayWithExamsAll[0].Questions[i];
-                bool ok = Right(i);
+                bool ok = AnsweredRight(i);
                 examInfo.Add(ok);
                 examProperties.Add(items[i].correct);
                 total += q.Complexity;
