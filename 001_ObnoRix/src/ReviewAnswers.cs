@@ -52,16 +52,8 @@ namespace ObnoRix
             if (answersListViewBuf.SelectedIndices.Count == 0)
                 return;
             Question question = arrayWithExams[0].Questions[answersListViewBuf.SelectedIndices[0]];
-            SetText(questionRichTextBox, (string)question.GetType().GetProperty("TheQuestion").GetValue(question, null));
-            SetText(explanationRichTextBox, (string)question.GetType().GetProperty("Explanation").GetValue(question, null));
-        }
-
-        private void SetText(RichTextBox richTextBox, string text)
-        {
-            if (text.StartsWith(@"{\rtf"))
-                richTextBox.Rtf = text;
-            else
-                richTextBox.Text = text;
+            RichText.SetText(questionRichTextBox, (string)question.GetType().GetProperty("TheQuestion").GetValue(question, null));
+            RichText.SetText(explanationRichTextBox, (string)question.GetType().GetProperty("Explanation").GetValue(question, null));
         }
 
         private void btnClose_Click(object sender, EventArgs e)

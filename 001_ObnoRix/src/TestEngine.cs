@@ -314,7 +314,7 @@ namespace ObnoRix
             previousButtonBuf.Enabled = index > 0;
             nextButtonBuf.Enabled = index < count - 1;
             markButtonBuf.Text = settingsList[shown][0].Equals("M") ? "Unmark" : "Mark";
-            SetText(questionRichTextBox, item.text);
+            RichText.SetText(questionRichTextBox, item.text);
             while (choicesPanouBuf.Controls.Count > 0)
                 choicesPanouBuf.Controls[0].Dispose();
             string given = (string)settingsList[shown][3];
@@ -352,15 +352,6 @@ namespace ObnoRix
                 choice.Location = new Point(10, 10 + j * 30);
                 choicesPanouBuf.Controls.Add(choice);
             }
-        }
-
-        private static string SetText(RichTextBox box, string text)
-        {
-            if (text.StartsWith(@"{\rtf"))
-                box.Rtf = text;
-            else
-                box.Text = text;
-            return box.Text;
         }
 
         private static void Shuffle<T>(List<T> list)
@@ -484,7 +475,7 @@ namespace ObnoRix
         private void showAnswerButtonBuf_Click(object sender, EventArgs e)
         {
             using (RichTextBox box = new RichTextBox())
-                MessageBox.Show("Correct answer: " + items[shown].correct + "\n\n" + SetText(box, items[shown].explanation), "Show Answer");
+                MessageBox.Show("Correct answer: " + items[shown].correct + "\n\n" + RichText.SetText(box, items[shown].explanation), "Show Answer");
         }
 
         private void pauseButtonBuf_Click(object sender, EventArgs e)

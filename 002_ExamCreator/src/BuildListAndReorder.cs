@@ -72,8 +72,8 @@ namespace ExamCreator
         {
             // Filling the text boxes raises their TextChanged, so the question is attached last.
             this.question = null;
-            SetText(this.questionTextBox, question.TheQuestion);
-            SetText(this.explanationTextBox, question.Explanation);
+            RichText.SetText(this.questionTextBox, question.TheQuestion);
+            RichText.SetText(this.explanationTextBox, question.Explanation);
             this.labelBuf1.Text = question.AnswerChoicesTitle;
             this.labelBuf3.Text = question.AnswerChoicesTitle;
             this.labelBuf2.Text = question.OrderedListTitle;
@@ -82,14 +82,6 @@ namespace ExamCreator
                 this.listBox1.Items.Add(s);
             this.question = question;
             FillAnswerLists();
-        }
-
-        private static void SetText(ExRichTextBox box, string text)
-        {
-            if (text.StartsWith(@"{\rtf"))
-                box.Rtf = text;
-            else
-                box.Text = text;
         }
 
         /// <summary>

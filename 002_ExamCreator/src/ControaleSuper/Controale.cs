@@ -21,6 +21,22 @@ namespace ControaleSuper
 	public class ControlBuf : UserControl { public ControlBuf() { DoubleBuffered = true; } }
 
 	/// <summary>
+	/// Shows a stored text in a rich text box: as RTF when it starts with {\rtf, else as plain
+	/// text. Gives the plain text shown.
+	/// </summary>
+	public static class RichText
+	{
+		public static string SetText(RichTextBox box, string text)
+		{
+			if (text.StartsWith(@"{\rtf"))
+				box.Rtf = text;
+			else
+				box.Text = text;
+			return box.Text;
+		}
+	}
+
+	/// <summary>
 	/// A buffered panel whose background is a vertical gradient from BackColor to BackColor2.
 	/// </summary>
 	public class PanouGradient : PanouBuf
