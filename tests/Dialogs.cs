@@ -51,6 +51,14 @@ namespace Tests
         }
 
         /// <summary>
+        /// The control of that name anywhere inside parent.
+        /// </summary>
+        public static Control Find(Control parent, string name)
+        {
+            return parent.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
         /// A message box's message, or else the form's caption.
         /// </summary>
         public static string TextOf(Form f)

@@ -20,11 +20,6 @@ namespace Tests
             return Path.GetFullPath(Path.Combine(binDir, "..", "..", "..", "data", name));
         }
 
-        static Control Find(Control parent, string name)
-        {
-            return parent.Controls.Find(name, true)[0];
-        }
-
         /// <summary>
         /// Opens the import wizard on a new main window as File > Import does, clicks on to the
         /// source file page and hands it to drive; closes it if drive leaves it open.
@@ -41,9 +36,9 @@ namespace Tests
                     return;
                 try
                 {
-                    Button next = (Button)Find(wizard, "nextButton");
+                    Button next = (Button)Dialogs.Find(wizard, "nextButton");
                     next.PerformClick();
-                    ((RadioButton)Find(wizard, fileTypeRadio)).Checked = true;
+                    ((RadioButton)Dialogs.Find(wizard, fileTypeRadio)).Checked = true;
                     next.PerformClick();
                     drive(wizard);
                 }
@@ -65,14 +60,14 @@ namespace Tests
         /// </summary>
         static ImportProgress Import(ImportWizard wizard, string delimiterRadio)
         {
-            Button next = (Button)Find(wizard, "nextButton");
+            Button next = (Button)Dialogs.Find(wizard, "nextButton");
             next.PerformClick();
-            ((RadioButton)Find(wizard, delimiterRadio)).Checked = true;
+            ((RadioButton)Dialogs.Find(wizard, delimiterRadio)).Checked = true;
             next.PerformClick();
             DateTime limit = DateTime.Now.AddSeconds(30);
             while (!(next.Enabled && next.Text == "Import") && DateTime.Now < limit)
                 Application.DoEvents();
-            Assert.True(Find(wizard, "continutPanouGradient").Controls[0] is ImportReady);
+            Assert.True(Dialogs.Find(wizard, "continutPanouGradient").Controls[0] is ImportReady);
             next.PerformClick();
             Assert.False(wizard.Visible);
             return (ImportProgress)typeof(ImportWizard).GetField("importProgress", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wizard);
@@ -85,7 +80,7 @@ namespace Tests
         static string Browse(ImportWizard wizard, string path)
         {
             string filter = null;
-            Dialogs.Answer(() => ((Button)Find(wizard, "browseButton")).PerformClick(), dialog =>
+            Dialogs.Answer(() => ((Button)Dialogs.Find(wizard, "browseButton")).PerformClick(), dialog =>
             {
                 ComboBox[] boxes = dialog.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).ToArray();
                 filter = boxes.First(c => c.Text.Contains("(*.")).Text;
@@ -170,8 +165,8 @@ namespace Tests
             RunWizard("textRadioButton", wizard =>
             {
                 Assert.Equal(new[] { "Please select a file to import" },
-                    Dialogs.Answer(() => ((Button)Find(wizard, "nextButton")).PerformClick(), form => form.Close()));
-                Assert.True(Find(wizard, "continutPanouGradient").Controls[0] is ImportSourceFile);
+                    Dialogs.Answer(() => ((Button)Dialogs.Find(wizard, "nextButton")).PerformClick(), form => form.Close()));
+                Assert.True(Dialogs.Find(wizard, "continutPanouGradient").Controls[0] is ImportSourceFile);
             });
         }
 
@@ -191,7 +186,7 @@ namespace Tests
                 File.WriteAllText(path, Regex.Replace(sample, @"^(\d)\. ", style[1], RegexOptions.Multiline));
                 RunWizard("textRadioButton", wizard =>
                 {
-                    ((TextBox)Find(wizard, "sourceFileTextBox")).Text = path;
+                    ((TextBox)Dialogs.Find(wizard, "sourceFileTextBox")).Text = path;
                     Import(wizard, style[0]);
                 });
                 File.Delete(path);

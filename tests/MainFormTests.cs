@@ -28,11 +28,6 @@ namespace Tests
             return null;
         }
 
-        static Control Find(Form form, string name)
-        {
-            return form.Controls.Find(name, true)[0];
-        }
-
         // right-clicks a node's menu: the node is selected, then the item is clicked
         static void Click(MainForm form, TreeNode node, string item)
         {
@@ -150,9 +145,9 @@ namespace Tests
             // Exam A has no questions: the question list must follow the exam chosen
             List<string> seen = Dialogs.Answer(() => Click(form, root, "goToToolStripMenuItem"), f =>
             {
-                ((ComboBox)Find(f, "examComboBox")).SelectedIndex = 1;
-                ((ComboBox)Find(f, "questionNumberComboBox")).SelectedIndex = 1;
-                ((Button)Find(f, "moveButton")).PerformClick();
+                ((ComboBox)Dialogs.Find(f, "examComboBox")).SelectedIndex = 1;
+                ((ComboBox)Dialogs.Find(f, "questionNumberComboBox")).SelectedIndex = 1;
+                ((Button)Dialogs.Find(f, "moveButton")).PerformClick();
             });
             Assert.Equal(new[] { "Move To" }, seen.ToArray());
             Assert.Same(root.Nodes[1].Nodes[0], form.examTreeView.SelectedNode);
@@ -205,8 +200,8 @@ namespace Tests
                 form.examTreeView.SelectedNode = examA;
                 Dialogs.Answer(() => Click(form, examA.Nodes[index], "moveToToolStripMenuItem"), f =>
                 {
-                    ((ComboBox)Find(f, "examComboBox")).SelectedIndex = 1;
-                    ((Button)Find(f, "moveButton")).PerformClick();
+                    ((ComboBox)Dialogs.Find(f, "examComboBox")).SelectedIndex = 1;
+                    ((Button)Dialogs.Find(f, "moveButton")).PerformClick();
                 });
             };
 

@@ -39,11 +39,6 @@ namespace Tests
             return new ScoreReport(form, "Networks", 700, score, infoList, "5/4/2025", "10:30", "N-1", "00:12:40", "Ann Lee", hideBar, exams, examInfo, examProperties, settingsList);
         }
 
-        static Control Find(Control parent, string name)
-        {
-            return parent.Controls.Find(name, true)[0];
-        }
-
         static T Opened<T>() where T : Form
         {
             foreach (Form f in Application.OpenForms)
@@ -60,26 +55,26 @@ namespace Tests
             ScoreReport report = NewReport(form, 812.4);
             form.ShowScoreReport(report);
             Application.DoEvents();
-            Assert.Equal("Networks", Find(report, "examNameLabelBuf").Text);
-            Assert.Equal("Ann Lee", Find(report, "labelBuf20").Text);
-            Assert.Equal("00:12:40", Find(report, "lblExamElapsed").Text);
-            Assert.Equal("Passing Score 700/1000", Find(report, "lblPassingScore").Text);
-            Assert.Equal("Your Score 812/1000", Find(report, "lblYourScore").Text);
-            Assert.Equal("Pass", Find(report, "gradeLabelBuf").Text);
-            Assert.Equal(Color.Green, Find(report, "gradeLabelBuf").ForeColor);
-            int width = Find(report, "lblYourScoreEmpty").Width;
-            Assert.Equal((int)(812.4 * width / 1000), Find(report, "lblYourScoreFill").Width);
-            Assert.Equal(700 * Find(report, "lblPassingScoreEmpty").Width / 1000, Find(report, "lblPassingScoreFill").Width);
-            ListView sections = (ListView)Find(report, "listViewBuf1");
+            Assert.Equal("Networks", Dialogs.Find(report, "examNameLabelBuf").Text);
+            Assert.Equal("Ann Lee", Dialogs.Find(report, "labelBuf20").Text);
+            Assert.Equal("00:12:40", Dialogs.Find(report, "lblExamElapsed").Text);
+            Assert.Equal("Passing Score 700/1000", Dialogs.Find(report, "lblPassingScore").Text);
+            Assert.Equal("Your Score 812/1000", Dialogs.Find(report, "lblYourScore").Text);
+            Assert.Equal("Pass", Dialogs.Find(report, "gradeLabelBuf").Text);
+            Assert.Equal(Color.Green, Dialogs.Find(report, "gradeLabelBuf").ForeColor);
+            int width = Dialogs.Find(report, "lblYourScoreEmpty").Width;
+            Assert.Equal((int)(812.4 * width / 1000), Dialogs.Find(report, "lblYourScoreFill").Width);
+            Assert.Equal(700 * Dialogs.Find(report, "lblPassingScoreEmpty").Width / 1000, Dialogs.Find(report, "lblPassingScoreFill").Width);
+            ListView sections = (ListView)Dialogs.Find(report, "listViewBuf1");
             Assert.Equal(2, sections.Items.Count);
             Assert.Equal("Routing", sections.Items[1].SubItems[0].Text);
             Assert.Equal("0", sections.Items[1].SubItems[2].Text);
 
             // The unrounded score is graded: 699.6 shows as 700 and fails.
             ScoreReport failed = NewReport(form, 699.6);
-            Assert.Equal("Your Score 700/1000", Find(failed, "lblYourScore").Text);
-            Assert.Equal("Fail", Find(failed, "gradeLabelBuf").Text);
-            Assert.Equal(Color.Red, Find(failed, "gradeLabelBuf").ForeColor);
+            Assert.Equal("Your Score 700/1000", Dialogs.Find(failed, "lblYourScore").Text);
+            Assert.Equal("Fail", Dialogs.Find(failed, "gradeLabelBuf").Text);
+            Assert.Equal(Color.Red, Dialogs.Find(failed, "gradeLabelBuf").ForeColor);
             form.Close();
         }
 
@@ -92,14 +87,14 @@ namespace Tests
             form.ShowScoreReport(report);
             report.btnViewAns.PerformClick();
             ReviewAnswers review = Opened<ReviewAnswers>();
-            ListView list = (ListView)Find(review, "answersListViewBuf");
+            ListView list = (ListView)Dialogs.Find(review, "answersListViewBuf");
             Assert.Equal(2, list.Items.Count);
             Assert.Equal(new[] { "1", "B", "B", "Right" }, RowOf(list.Items[0]));
             Assert.Equal(new[] { "2", "A", "A, C", "Wrong" }, RowOf(list.Items[1]));
-            Assert.Equal("A /24 leaves 8 host bits.", Find(review, "explanationRichTextBox").Text.Trim());
+            Assert.Equal("A /24 leaves 8 host bits.", Dialogs.Find(review, "explanationRichTextBox").Text.Trim());
             list.Items[1].Selected = true;
-            Assert.Equal("Which are private ranges?", Find(review, "questionRichTextBox").Text.Trim());
-            Assert.Equal("RFC 1918 names them.", Find(review, "explanationRichTextBox").Text.Trim());
+            Assert.Equal("Which are private ranges?", Dialogs.Find(review, "questionRichTextBox").Text.Trim());
+            Assert.Equal("RFC 1918 names them.", Dialogs.Find(review, "explanationRichTextBox").Text.Trim());
             review.Close();
             form.Close();
         }
@@ -145,7 +140,7 @@ namespace Tests
             using (Bitmap captured = new Bitmap("Captured.jpg"))
             {
                 Assert.Equal(report.ClientSize, captured.Size);
-                Color fill = CapturedAt(captured, report, Find(report, "lblYourScoreFill"));
+                Color fill = CapturedAt(captured, report, Dialogs.Find(report, "lblYourScoreFill"));
                 Assert.True(fill.G > 90 && fill.R < 60 && fill.B < 60, fill.ToString());
             }
             form.Close();
@@ -166,11 +161,11 @@ namespace Tests
             Assert.True(report.Visible);
             Assert.Equal(DockStyle.Fill, report.Dock);
             Assert.False(report.btnPrintReport.Visible);
-            Assert.Equal("Fail", Find(report, "gradeLabelBuf").Text);
+            Assert.Equal("Fail", Dialogs.Find(report, "gradeLabelBuf").Text);
 
             ((Button)viewer.Controls["btnViewAns"]).PerformClick();
             ReviewAnswers review = Opened<ReviewAnswers>();
-            Assert.Equal(2, ((ListView)Find(review, "answersListViewBuf")).Items.Count);
+            Assert.Equal(2, ((ListView)Dialogs.Find(review, "answersListViewBuf")).Items.Count);
             review.Close();
 
             string history = Path.Combine(Directory.GetParent(Directory.GetCurrentDirectory()).FullName, "history");
@@ -181,7 +176,7 @@ namespace Tests
             using (Bitmap captured = new Bitmap(capture))
             {
                 Assert.Equal(viewer.ClientSize, captured.Size);
-                Color fill = CapturedAt(captured, viewer, Find(report, "lblYourScoreFill"));
+                Color fill = CapturedAt(captured, viewer, Dialogs.Find(report, "lblYourScoreFill"));
                 Assert.True(fill.R > 180 && fill.G < 60 && fill.B < 60, fill.ToString());
             }
 

@@ -36,19 +36,14 @@ namespace Tests
             return Exam(q1, q2, q3);
         }
 
-        static Control Find(Control c, string name)
-        {
-            return c.Controls.Find(name, true)[0];
-        }
-
         static void Click(Control c, string name)
         {
-            ((Button)Find(c, name)).PerformClick();
+            ((Button)Dialogs.Find(c, name)).PerformClick();
         }
 
         static Control.ControlCollection Choices(TestEngine e)
         {
-            return Find(e, "choicesPanouBuf").Controls;
+            return Dialogs.Find(e, "choicesPanouBuf").Controls;
         }
 
         static void Check(TestEngine e, int choice, bool on)
@@ -89,12 +84,12 @@ namespace Tests
         static ScoreReport End(Form1 main, TestEngine e)
         {
             Click(e, "endExamButtonBuf");
-            return (ScoreReport)Find(main, "contentsPanouBuf").Controls[0];
+            return (ScoreReport)Dialogs.Find(main, "contentsPanouBuf").Controls[0];
         }
 
         static string Label(ScoreReport r, string name)
         {
-            return Find(r, name).Text;
+            return Dialogs.Find(r, name).Text;
         }
 
         [Fact]
@@ -102,13 +97,13 @@ namespace Tests
         {
             TestEngine e = new TestEngine(Form1Tests.NewForm1(), Sample());
             Assert.Equal("Item 1 of 3", e.itemsLabelBuf.Text);
-            Assert.Equal("Which mask is /24?", Find(e, "questionRichTextBox").Text);
+            Assert.Equal("Which mask is /24?", Dialogs.Find(e, "questionRichTextBox").Text);
             Check(e, 1, true);
             Click(e, "nextButtonBuf");
             Assert.Equal("Item 2 of 3", e.itemsLabelBuf.Text);
             Assert.Equal(3, Choices(e).OfType<CheckBox>().Count());
             Click(e, "nextButtonBuf");
-            Assert.Equal("Name the protocol that ping uses.", Find(e, "questionRichTextBox").Text.Trim());
+            Assert.Equal("Name the protocol that ping uses.", Dialogs.Find(e, "questionRichTextBox").Text.Trim());
             Choices(e)[0].Text = "ICMP";
             Click(e, "previousButtonBuf");
             Click(e, "previousButtonBuf");
@@ -134,7 +129,7 @@ namespace Tests
             TestEngine e = Scenario(Form1Tests.NewForm1());
             Assert.Equal("M|2|Incomplete", Review(e, "btnReviewMarked")[1]);
             Assert.Equal("Item 1 of 1", e.itemsLabelBuf.Text);
-            Assert.Equal("Which ranges are private?", Find(e, "questionRichTextBox").Text);
+            Assert.Equal("Which ranges are private?", Dialogs.Find(e, "questionRichTextBox").Text);
             Review(e, "btnReviewAll");
             Assert.Equal("Item 1 of 3", e.itemsLabelBuf.Text);
             Click(e, "markButtonBuf");
@@ -143,7 +138,7 @@ namespace Tests
             Click(e, "markButtonBuf");
             // A second marked review must map to its own list, not to the one before it.
             Review(e, "btnReviewMarked");
-            Assert.Equal("Which ranges are private?", Find(e, "questionRichTextBox").Text);
+            Assert.Equal("Which ranges are private?", Dialogs.Find(e, "questionRichTextBox").Text);
             Review(e, "btnReviewIncomplete");
             Assert.Equal("Item 1 of 1", e.itemsLabelBuf.Text);
             Check(e, 0, true);
@@ -157,17 +152,17 @@ namespace Tests
             main.showPreviousReviewButtons = main.showAnswerButton = main.showPauseButton = main.showCalculator = false;
             TestEngine off = new TestEngine(main, Sample());
             foreach (string name in new[] { "previousButtonBuf", "reviewButtonBuf", "showAnswerButtonBuf", "pauseButtonBuf", "calculatorButtonBuf" })
-                Assert.False(Find(off, name).Visible, name);
-            Assert.True(Find(off, "nextButtonBuf").Visible && Find(off, "markButtonBuf").Visible && Find(off, "endExamButtonBuf").Visible);
+                Assert.False(Dialogs.Find(off, name).Visible, name);
+            Assert.True(Dialogs.Find(off, "nextButtonBuf").Visible && Dialogs.Find(off, "markButtonBuf").Visible && Dialogs.Find(off, "endExamButtonBuf").Visible);
 
             TestEngine e = new TestEngine(main = Form1Tests.NewForm1(), Sample());
-            Assert.True(Find(e, "reviewButtonBuf").Visible && Find(e, "calculatorButtonBuf").Visible);
+            Assert.True(Dialogs.Find(e, "reviewButtonBuf").Visible && Dialogs.Find(e, "calculatorButtonBuf").Visible);
             Assert.Equal("Correct answer: B\n\n24 bits of ones.", Dialogs.Answer(() => Click(e, "showAnswerButtonBuf"), f => f.Close()).Single());
             Click(e, "pauseButtonBuf");
-            Assert.False(Find(e, "questionPanouBuf").Visible);
+            Assert.False(Dialogs.Find(e, "questionPanouBuf").Visible);
             Thread.Sleep(1100);
             Click(e, "pauseButtonBuf");
-            Assert.True(Find(e, "questionPanouBuf").Visible);
+            Assert.True(Dialogs.Find(e, "questionPanouBuf").Visible);
             Assert.Equal("00:00:00", Label(End(main, e), "lblExamElapsed"));
             Click(e, "calculatorButtonBuf");
         }
@@ -251,7 +246,7 @@ namespace Tests
             Assert.Equal("Networks", Label(r, "examNameLabelBuf"));
             Assert.Equal("N-100", Label(r, "lblExamNumber"));
             Assert.Equal(System.DateTime.Now.ToShortDateString(), Label(r, "lblExamDate"));
-            Assert.Equal(new[] { "Addressing|2|50%", "Tools|1|0%" }, ((ListView)Find(r, "listViewBuf1")).Items.Cast<ListViewItem>()
+            Assert.Equal(new[] { "Addressing|2|50%", "Tools|1|0%" }, ((ListView)Dialogs.Find(r, "listViewBuf1")).Items.Cast<ListViewItem>()
                 .Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))));
             Assert.Equal(new object[] { "B", "A, C", "ICMP" }, r.examProperties.ToArray());
             Assert.Equal(new object[] { "B", "", "UDP" }, r.settingsList1.Select(s => s[3]).ToArray());
