@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
@@ -14,8 +15,11 @@ namespace Tests
     /// </summary>
     static class Dialogs
     {
+        static Type config = typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig");
+
         public static List<string> Answer(Action action, Action<Form> handle)
         {
+            Action restore = KeepFileDialogSettings();
             List<string> seen = new List<string>();
             HashSet<Form> known = new HashSet<Form>();
             foreach (Form f in Application.OpenForms)
@@ -46,8 +50,40 @@ namespace Tests
             {
                 timer.Stop();
                 timer.Dispose();
+                restore();
             }
             return seen;
+        }
+
+        /// <summary>
+        /// Mono's file dialogs keep their settings (last folder, recent names, size) in the home
+        /// folder. What is returned puts them back as they are now, also when there are none yet,
+        /// so that no test leaves a folder it deletes for the next dialog to start in.
+        /// </summary>
+        public static Action KeepFileDialogSettings()
+        {
+            object instance = config.GetField("Instance", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            object entry = ((Hashtable)Field(instance, "classes_hashtable"))["FileDialog"];
+            Hashtable values = new Hashtable();
+            if (entry != null)
+                foreach (object key in ((Hashtable)Field(entry, "classvalues_hashtable")).Keys)
+                    values[key] = Config("GetValue", "FileDialog", key);
+            return delegate
+            {
+                Config("RemoveClass", "FileDialog");
+                foreach (DictionaryEntry value in values)
+                    Config("SetValue", "FileDialog", value.Key, value.Value);
+            };
+        }
+
+        public static object Config(string method, params object[] arguments)
+        {
+            return config.GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, arguments);
+        }
+
+        static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         /// <summary>

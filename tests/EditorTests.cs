@@ -13,30 +13,23 @@ namespace Tests
     public class EditorTests : IDisposable
     {
         string folder = Path.Combine(Path.GetTempPath(), "editortests-" + Guid.NewGuid().ToString("N"));
-        static Type config = typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig");
-        object lastFolder;
+        Action restore;
 
         /// <summary>
         /// Mono's file dialogs start in the last folder used; an empty one spares them making
-        /// thumbnails of whatever pictures lie there. The user's own is put back afterwards.
+        /// thumbnails of whatever pictures lie there. The settings found are put back afterwards.
         /// </summary>
         public EditorTests()
         {
             Directory.CreateDirectory(Path.Combine(folder, "start"));
-            lastFolder = Config("GetValue", "FileDialog", "LastFolder");
-            Config("SetValue", "FileDialog", "LastFolder", Path.Combine(folder, "start"));
+            restore = Dialogs.KeepFileDialogSettings();
+            Dialogs.Config("SetValue", "FileDialog", "LastFolder", Path.Combine(folder, "start"));
         }
 
         public void Dispose()
         {
-            if (lastFolder != null)
-                Config("SetValue", "FileDialog", "LastFolder", lastFolder);
+            restore();
             Directory.Delete(folder, true);
-        }
-
-        static object Config(string method, params object[] arguments)
-        {
-            return config.GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, arguments);
         }
 
         string MakeImage(Color color, int width, int height, ImageFormat format, string extension)
