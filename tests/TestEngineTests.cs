@@ -95,13 +95,17 @@ namespace Tests
         [Fact]
         public void AnswersAreKeptAndShownOnReturn()
         {
-            TestEngine e = new TestEngine(Form1Tests.NewForm1(), Sample());
+            WholeExam w = Sample();
+            // a choice imported from an RTF file is kept as RTF and shown as its text
+            ((QuestionMultipleChoiceMultipleSelect)w.arrayWithExams[0].Questions[1]).Answers[1].Answer = @"{\rtf1\ansi 8.8.8.0/24\par}";
+            TestEngine e = new TestEngine(Form1Tests.NewForm1(), w);
             Assert.Equal("Item 1 of 3", e.itemsLabelBuf.Text);
             Assert.Equal("Which mask is /24?", Dialogs.Find(e, "questionRichTextBox").Text);
             Check(e, 1, true);
             Click(e, "nextButtonBuf");
             Assert.Equal("Item 2 of 3", e.itemsLabelBuf.Text);
             Assert.Equal(3, Choices(e).OfType<CheckBox>().Count());
+            Assert.Equal(new[] { "A. 10.0.0.0/8", "B. 8.8.8.0/24", "C. 192.168.0.0/16" }, Choices(e).Cast<Control>().Select(c => c.Text.Trim()));
             Click(e, "nextButtonBuf");
             Assert.Equal("Name the protocol that ping uses.", Dialogs.Find(e, "questionRichTextBox").Text.Trim());
             Choices(e)[0].Text = "ICMP";

@@ -104,12 +104,13 @@ namespace ObnoRix
                     if (main.randomizeChoices && shuffle)
                         Shuffle(answers);
                     item.choices = new string[answers.Count];
-                    for (int j = 0; j < answers.Count; j++)
-                    {
-                        item.choices[j] = answers[j].Answer;
-                        if (answers[j].Corect)
-                            item.correct += (item.correctCount++ == 0 ? "" : ", ") + (char)('A' + j);
-                    }
+                    using (RichTextBox box = new RichTextBox())
+                        for (int j = 0; j < answers.Count; j++)
+                        {
+                            item.choices[j] = RichText.SetText(box, answers[j].Answer);
+                            if (answers[j].Corect)
+                                item.correct += (item.correctCount++ == 0 ? "" : ", ") + (char)('A' + j);
+                        }
                 }
                 items.Add(item);
                 exam.Questions.Add(q);
