@@ -329,7 +329,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AddNodesGivesItsChoiceOnOkAndResetsOnCancel()
+        public void AddNodesGivesItsChoiceOnOkAndResetsOnCancelOrClose()
         {
             List<string> seen = Dialogs.Answer(() => new AddNodes("", 2, false).ShowDialog(), f =>
             {
@@ -349,6 +349,11 @@ namespace Tests
             Assert.Equal("Servers", AddNodes.CHOICE);
             Assert.Equal(5, AddNodes.INDEX);
             Assert.True(AddNodes.ALLOW);
+
+            // the window's close box gives no choice either, not the last dialog's again
+            Dialogs.Answer(() => new AddNodes("Servers", 5, true).ShowDialog(), f => f.Close());
+            Assert.Equal(string.Empty, AddNodes.CHOICE);
+            Assert.Equal(-1, AddNodes.INDEX);
 
             Dialogs.Answer(() => new AddNodes("Servers", 5, true).ShowDialog(), f => Click(f, "button2"));
             Assert.Equal(string.Empty, AddNodes.CHOICE);

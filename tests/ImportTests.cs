@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -55,22 +56,33 @@ namespace Tests
         }
 
         /// <summary>
-        /// From the source file page: Next, the delimiter, Next (the parse runs), then Import once
-        /// the Ready page shows. Returns the progress window that was shown.
+        /// From the source file page: Next, the delimiter, Next (the parse runs) to the Preview
+        /// page, Next to the Ready page, then Import. Returns the progress window that was shown.
         /// </summary>
         static ImportProgress Import(ImportWizard wizard, string delimiterRadio)
         {
             Button next = (Button)Dialogs.Find(wizard, "nextButton");
             next.PerformClick();
             ((RadioButton)Dialogs.Find(wizard, delimiterRadio)).Checked = true;
+            Parse(next);
+            Assert.True(Dialogs.Find(wizard, "continutPanouGradient").Controls[0] is ImportPreview);
             next.PerformClick();
-            DateTime limit = DateTime.Now.AddSeconds(30);
-            while (!(next.Enabled && next.Text == "Import") && DateTime.Now < limit)
-                Application.DoEvents();
             Assert.True(Dialogs.Find(wizard, "continutPanouGradient").Controls[0] is ImportReady);
+            Assert.Equal("Import", next.Text);
             next.PerformClick();
             Assert.False(wizard.Visible);
             return (ImportProgress)typeof(ImportWizard).GetField("importProgress", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wizard);
+        }
+
+        /// <summary>
+        /// Next on the settings page: waits until the parse has ended and the buttons are back.
+        /// </summary>
+        static void Parse(Button next)
+        {
+            next.PerformClick();
+            DateTime limit = DateTime.Now.AddSeconds(30);
+            while (!next.Enabled && DateTime.Now < limit)
+                Application.DoEvents();
         }
 
         /// <summary>
@@ -168,6 +180,42 @@ namespace Tests
                     Dialogs.Answer(() => ((Button)Dialogs.Find(wizard, "nextButton")).PerformClick(), form => form.Close()));
                 Assert.True(Dialogs.Find(wizard, "continutPanouGradient").Controls[0] is ImportSourceFile);
             });
+        }
+
+        [Fact]
+        public void AFileTheParserCannotReadLeavesTheWizardOnItsSettings()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "import-no-answer.txt");
+            File.WriteAllText(path, "1. What is it?\nA. One\nB. Two\n");
+            RunWizard("textRadioButton", wizard =>
+            {
+                ((TextBox)Dialogs.Find(wizard, "sourceFileTextBox")).Text = path;
+                Button next = (Button)Dialogs.Find(wizard, "nextButton");
+                next.PerformClick();
+                // the progress window, then the parser's message
+                Assert.Equal(2, Dialogs.Answer(() => Parse(next), form => { if (!(form is ImportProgress)) form.Close(); }).Count);
+                Assert.True(Dialogs.Find(wizard, "continutPanouGradient").Controls[0] is ImportSettings);
+                Assert.True(next.Enabled && Dialogs.Find(wizard, "backButton").Enabled && Dialogs.Find(wizard, "cancelButton").Enabled);
+                Assert.False(((Form)typeof(ImportWizard).GetField("importProgress", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wizard)).Visible);
+            });
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void SectionHeadingsGiveTheirNameRangeAndNumber()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "import-sections.txt");
+            File.WriteAllText(path, File.ReadAllText(Data("sample.txt")).Replace("Section 2: Tools", "Section 2: Path to hosts"));
+            ArrayList result = null;
+            Assert.Empty(Dialogs.Answer(() => result = ParseRtf.GetExamFromRtf(path, ParseRtf.NUMBER_WITH_DOT, false,
+                new BackgroundWorker { WorkerReportsProgress = true }, null, new ImportProgress(), "txt"), form => form.Close()));
+            File.Delete(path);
+            Section[] sections = ((ArrayList)result[3]).Cast<Section>().ToArray();
+            Assert.Equal(new[] { "Addressing", "Path to hosts" }, sections.Select(s => s.Name));
+            Assert.Equal(new[] { 1, 2, 3, 3 }, new[] { sections[0].iStartQueNo, sections[0].iEndQueNo, sections[1].iStartQueNo, sections[1].iEndQueNo });
+            // each question's number of its section
+            ArrayList questions = (ArrayList)result[2];
+            Assert.Equal(new object[] { 1, 1, 2 }, new[] { questions[4], questions[9], questions[14] });
         }
 
         [Fact]

@@ -242,6 +242,10 @@ namespace Tests
             q.TheQuestion = "Which mask is /24?";
             q.Section = "Routing";
             q.Complexity = 8;
+            // two roots of the same text
+            QuestionCreateATree tree = (QuestionCreateATree)form.arrayWithExams[0].Questions[1];
+            tree.TreeStructure.Nodes.Add("Servers");
+            tree.TreeStructure.Nodes.Add("Servers");
             form.examTreeView.SelectedNode = root;
             object properties = form.propertyGrid1.SelectedObject;
             TypeDescriptor.GetProperties(properties)["Title"].SetValue(properties, "Networking");
@@ -273,6 +277,7 @@ namespace Tests
             Assert.Equal(new object[] { "Which mask is /24?", "Routing", 8, 4 },
                 new object[] { read.TheQuestion, read.Section, read.Complexity, read.Answers.Count });
             Assert.Equal(Question.CREATE_A_TREE, saved.arrayWithExams[0].Questions[1].Type);
+            Assert.Equal(new[] { "Servers", "Servers" }, Texts(((QuestionCreateATree)saved.arrayWithExams[0].Questions[1]).TreeStructure.Nodes));
             Assert.IsType<QuestionSelectAndPlace>(saved.arrayWithExams[1].Questions[0]);
             form.Close();
         }

@@ -124,6 +124,9 @@ namespace ObnoRix
             f1.ReleaseHdc(dc1);
             tg.ReleaseHdc(dc2);
             myImage.Save(Path.Combine(System.IO.Directory.GetParent(System.IO.Directory.GetCurrentDirectory()).FullName, "history", "Captured" + poz + ".jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);                
+            tg.Dispose();
+            f1.Dispose();
+            myImage.Dispose();
         }
         private void btnViewAns_Click(object sender, EventArgs e)
         {

@@ -764,6 +764,9 @@ namespace ObnoRix
             // Writes to a relative path in the working directory. DrawAll reads back this same
             // file, so DrawForm must run before printing starts.
             myImage.Save("Captured.jpg", ImageFormat.Jpeg);
+            memoryGraphics.Dispose();
+            myGraphics.Dispose();
+            myImage.Dispose();
         }
 
         private void panouBuf5_Resize(object sender, EventArgs e)

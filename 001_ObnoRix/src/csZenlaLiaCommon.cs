@@ -36,15 +36,14 @@ namespace ObnoRix
             // A single Read call is assumed to fill the whole buffer; the length comes from the
             // file size at open time.
             objFs.Read(Data, 0, Data.Length);
+            // The file stream is closed once read, before the Bitmap constructor can throw on a
+            // file that is no image; an exception from Read still skips this line.
+            objFs.Close();
 
             // The bitmap is decoded from an in-memory copy, so the image file is not held open by
             // the returned Bitmap and can be replaced or deleted after loading.
             MemoryStream objMs = new MemoryStream((Data));
             Bitmap objB = new Bitmap(objMs);
-
-            // The file stream is closed only on success; an exception from Read or from the Bitmap
-            // constructor skips this line.
-            objFs.Close();
            
             return objB;
 

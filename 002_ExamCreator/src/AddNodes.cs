@@ -7,13 +7,16 @@ namespace ExamCreator
     public partial class AddNodes : Form
     {
         /// <summary>
-        /// Results are handed back through static fields, so they hold the last dialog's outcome
-        /// until the next OK or Cancel overwrites them.
+        /// Results are handed back through static fields. Each new dialog resets them, so a dialog
+        /// closed without OK gives no choice.
         /// </summary>
         public static int INDEX = -1;
         public static bool ALLOW = false;
         public AddNodes(string s, int picture, bool allow)
         {
+            CHOICE = string.Empty;
+            INDEX = -1;
+            ALLOW = false;
             InitializeComponent();
             textBoxBuf1.Text = s;
             // Item order matches the image list indexes 0 to 6, so a picture index from the caller

@@ -42,6 +42,7 @@ namespace ExamCreator
 					MainForm.hac.RepaintAnswer();
 				}
 			}
+			bi.Dispose();
 
             // These checks run even after Cancel, so the label always matches the image currently
             // stored. For example, a type 7 question with no image shows "(empty)".

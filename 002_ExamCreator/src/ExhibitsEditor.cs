@@ -44,6 +44,7 @@ namespace ExamCreator
             {
                 MainForm.SelectedQuestion.RealExhibits = list;
             }
+            form.Dispose();
             // The returned text is what the property grid displays, not the exhibits themselves.
             if (MainForm.SelectedQuestion.RealExhibits.Count == 0)
                 return "(empty)";

@@ -60,7 +60,7 @@ namespace ExamCreator
         #endregion
 
         /// <summary>
-        /// The wizard builds this page but no step shows it.
+        /// The wizard shows this page once the parse has succeeded.
         /// </summary>
         public ImportPreview(ImportWizard wizard)
         {

@@ -49,7 +49,7 @@ namespace ExamCreator
 		/// <summary>
 		/// Option letters are matched by position, so index 0 is the first option.
 		/// </summary>
-		private String[] alfabet = new string[]{"A","B","C","D","E","F","G","H","I","J","K","L","M","N","O","P","Q","R","S","T","U","V","X","Y","Z"};
+		private String[] alfabet = new string[]{"A","B","C","D","E","F","G","H","I","J","K","L","M","N","O","P","Q","R","S","T","U","V","W","X","Y","Z"};
 
 		private System.ComponentModel.IContainer components = null;
 
@@ -122,30 +122,33 @@ namespace ExamCreator
 		}
 
 		/// <summary>
-		/// This runs on the UI thread once parsing ends. The buttons, which were disabled during
-		/// the parse, are re-enabled only on success.
+		/// This runs on the UI thread once parsing ends. The progress window is closed and the
+		/// buttons, which were disabled during the parse, are re-enabled; on a failure the wizard
+		/// stays on the settings page.
 		/// </summary>
 		private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			importProgress.Close();
+			cancelButton.Enabled = true;
+			nextButton.Enabled   = true;
+			backButton.Enabled   = true;
 			if(e.Error != null)
 			{
                 MessageBox.Show(e.Error.Message);
 				return;
 			}
-			importProgress.Close();
-			cancelButton.Enabled = true;
-			nextButton.Enabled   = true;
-			backButton.Enabled   = true;
+			// The parser has shown its own error when it returns fewer than four entries.
+			if(results.Count < 4)
+				return;
 
 			titleLabel.Text  = "Import Preview";
 			detailLabel.Text = "Preview allows you to view the questions that will be imported.";
-			// The settings page is swapped for the ready page, so the next click on the button,
-			// now labelled Import, performs the import.
+			// The settings page is swapped for the preview page; the next click leads on to the
+			// ready page, whose button, labelled Import, performs the import.
 			continutPanouGradient.Controls.RemoveAt(0);
 			importPreview.Dock = DockStyle.Fill;
 			
-			this.continutPanouGradient.Controls.Add(importReady);
-			nextButton.Text = "Import";
+			this.continutPanouGradient.Controls.Add(importPreview);
 		}
 
 		private void cancelButton_Click(object sender, System.EventArgs e)
@@ -391,9 +394,10 @@ namespace ExamCreator
 				}
 				examTemp=exam;
 				MainForm.main.arrayWithExams.Add(exam);
-				// fileNumber is incremented before use, so the first import is keyed "Exam1". The
-				// root node created here is the one that Nodes[0] refers to below.
-				MainForm.main.examTreeView.Nodes.Add("Exam" + ++MainForm.main.fileNumber, "Exam1", 0, 0);
+				// fileNumber is incremented before use, so the root node's key, text and the file
+				// name all take the new number. The root node created here is the one that Nodes[0]
+				// refers to below.
+				MainForm.main.examTreeView.Nodes.Add("Exam" + ++MainForm.main.fileNumber, "Exam" + MainForm.main.fileNumber, 0, 0);
 				MainForm.main.fileName = "Exam" + MainForm.main.fileNumber + ".bwe";
 				this.Text = MainForm.main.fileName;
 				MainForm.main.examTreeView.Nodes[0].ContextMenuStrip = MainForm.main.rootContextMenuStrip;

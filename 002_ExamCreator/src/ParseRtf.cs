@@ -24,7 +24,7 @@ namespace ExamCreator
         /// must not run at the same time.
         /// </summary>
         private static ExRichTextBox mascota = new ExRichTextBox();
-        private static string[] letters = {"A","B","C","D","E","F","G","H","I","J","K","L","M","N","O","P","Q","R","S","T","U","V","X","Y","Z"};
+        private static string[] letters = {"A","B","C","D","E","F","G","H","I","J","K","L","M","N","O","P","Q","R","S","T","U","V","W","X","Y","Z"};
 
         #region Control Inviking Delegates
         private delegate void SetLabelTextDelegate(Label label, string text);
@@ -62,8 +62,8 @@ namespace ExamCreator
 					mascota.LoadFile(sourceFile);
 				else
 				{
-					StreamReader sr=new StreamReader(sourceFile);
-					mascota.Text=sr.ReadToEnd();
+					using(StreamReader sr=new StreamReader(sourceFile))
+						mascota.Text=sr.ReadToEnd();
 				}
 
 				if(getDescription)
@@ -206,7 +206,7 @@ namespace ExamCreator
 						string temp1="";
 						temp1=mascota.SelectedText.Trim();
 						qShow=int.Parse(temp1);
-						sqFndStart=mascota.Find("to",sFndStart, RichTextBoxFinds.WholeWord);
+						sqFndStart=mascota.Find("to",sqFndStart, RichTextBoxFinds.WholeWord);
 						sqFndEnd=mascota.Find(")",sqFndStart, RichTextBoxFinds.None);
 						// The end of the range lies between "to" and ")"; the +2 skips the word
 						// "to" itself.
@@ -222,18 +222,14 @@ namespace ExamCreator
 						sObject.iStartQueNo=qShow;
 						sObject.iEndQueNo=temp;
 						sectionDescription.Add(sObject);
-						// The first section's number is recorded as 2 rather than 1, while later
-						// sections record their own number; the importer stores whatever is placed
-						// here as the question's section value.
-						if(i==1)
-							justForQue.Add(i+1);
-						else
-							justForQue.Add(i);
+						// Each question records the number of the last section heading before it,
+						// or 0 before the first heading.
+						justForQue.Add(i);
 						i++;
 					}
 					else
 					{
-						justForQue.Add(i);
+						justForQue.Add(i-1);
 
 					}
 				}

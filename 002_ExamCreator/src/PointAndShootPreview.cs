@@ -90,6 +90,13 @@ namespace ExamCreator
 		{
 			if( disposing && components != null)
 				components.Dispose();
+			// The pen and the cloned picture belong to this window alone.
+			if( disposing)
+			{
+				drawingPen.Dispose();
+				if(question.RealBackgroundImage!=null)
+					question.RealBackgroundImage.Dispose();
+			}
 			base.Dispose( disposing);
 		}
 		#endregion

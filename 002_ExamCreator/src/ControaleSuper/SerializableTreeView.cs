@@ -30,9 +30,11 @@ namespace ControaleSuper
 
 		public void GetObjectData(SerializationInfo info, StreamingContext context)
 		{
+			// Root nodes are keyed by position, as two of them may have the same text; the
+			// deserializing constructor reads them in order, whatever their names.
 			foreach(TreeNode node in this.Nodes)
 			{
-				info.AddValue(node.FullPath, node);
+				info.AddValue(node.Index.ToString(), node);
 			}
 		}
 
