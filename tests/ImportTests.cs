@@ -71,6 +71,14 @@ namespace Tests
             Assert.Equal("Import", next.Text);
             next.PerformClick();
             Assert.False(wizard.Visible);
+            return ProgressOf(wizard);
+        }
+
+        /// <summary>
+        /// The progress window the wizard showed last.
+        /// </summary>
+        static ImportProgress ProgressOf(ImportWizard wizard)
+        {
             return (ImportProgress)typeof(ImportWizard).GetField("importProgress", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wizard);
         }
 
@@ -196,7 +204,7 @@ namespace Tests
                 Assert.Equal(2, Dialogs.Answer(() => Parse(next), form => { if (!(form is ImportProgress)) form.Close(); }).Count);
                 Assert.True(Dialogs.Find(wizard, "continutPanouGradient").Controls[0] is ImportSettings);
                 Assert.True(next.Enabled && Dialogs.Find(wizard, "backButton").Enabled && Dialogs.Find(wizard, "cancelButton").Enabled);
-                Assert.False(((Form)typeof(ImportWizard).GetField("importProgress", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wizard)).Visible);
+                Assert.False(ProgressOf(wizard).Visible);
             });
             File.Delete(path);
         }
