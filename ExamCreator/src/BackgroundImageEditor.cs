@@ -26,17 +26,17 @@ namespace ExamCreator
 			{
 				// Types 6, 7 and 8 each have their own question class and answer canvas, so each
 				// branch casts and repaints its own control. Any other type gets no image stored.
-				if (MainForm.SelectedQuestion.Type == 6)
+				if (MainForm.SelectedQuestion.Type == Question.SELECT_AND_PLACE)
 				{
 					((QuestionSelectAndPlace)MainForm.SelectedQuestion).RealBackgroundImage = bi.Image;
 					MainForm.sapc.RepaintAnswer();
 				}
-				else if (MainForm.SelectedQuestion.Type == 7)
+				else if (MainForm.SelectedQuestion.Type == Question.POINT_AND_SHOOT)
 				{
 					((QuestionPointAndShoot)MainForm.SelectedQuestion).RealBackgroundImage = bi.Image;
 					MainForm.pas.RepaintAnswer();
 				}
-				else if (MainForm.SelectedQuestion.Type == 8)
+				else if (MainForm.SelectedQuestion.Type == Question.HOT_AREA)
 				{
 					((QuestionHotArea)MainForm.SelectedQuestion).RealBackgroundImage = bi.Image;
 					MainForm.hac.RepaintAnswer();
@@ -46,13 +46,13 @@ namespace ExamCreator
 
             // These checks run even after Cancel, so the label always matches the image currently
             // stored. For example, a type 7 question with no image shows "(empty)".
-            if (MainForm.SelectedQuestion.Type == 6 && ((QuestionSelectAndPlace)MainForm.SelectedQuestion).RealBackgroundImage == null)
+            if (MainForm.SelectedQuestion.Type == Question.SELECT_AND_PLACE && ((QuestionSelectAndPlace)MainForm.SelectedQuestion).RealBackgroundImage == null)
                 return "(empty)";
 
-            if (MainForm.SelectedQuestion.Type == 7 && ((QuestionPointAndShoot)MainForm.SelectedQuestion).RealBackgroundImage == null)
+            if (MainForm.SelectedQuestion.Type == Question.POINT_AND_SHOOT && ((QuestionPointAndShoot)MainForm.SelectedQuestion).RealBackgroundImage == null)
                 return "(empty)";
 
-            if (MainForm.SelectedQuestion.Type == 8 && ((QuestionHotArea)MainForm.SelectedQuestion).RealBackgroundImage == null)
+            if (MainForm.SelectedQuestion.Type == Question.HOT_AREA && ((QuestionHotArea)MainForm.SelectedQuestion).RealBackgroundImage == null)
                 return "(empty)";
 
 			return "(image)";

@@ -31,7 +31,7 @@ namespace ExamCreator
         // Constructor specifying the question properties' default values
         public QuestionMultipleChoiceMultipleSelect()
         {
-            this.Type = 2;
+            this.Type = MULTIPLE_CHOICE_MULTIPLE_SELECT;
                         
 
             // Create a first correct answer

@@ -144,7 +144,7 @@ namespace ExamCreator {
 		/// question starts with exactly one correct answer.
 		/// </summary>
 		public QuestionMultipleChoiceSingleSelect() {
-			this.Type = 1;
+			this.Type = MULTIPLE_CHOICE_SINGLE_SELECT;
 			MultipleChoiceAnswer a = new MultipleChoiceAnswer("",true);
 			this.answers.Add(a);
 			for (int i=0;i<3;i++){

@@ -24,7 +24,7 @@ namespace ExamCreator
         /// </summary>
         public QuestionSelectAndPlace()
         {
-            Type = 6;
+            Type = SELECT_AND_PLACE;
         }
 
         //Background image
@@ -131,7 +131,7 @@ namespace ExamCreator
         public QuestionFillInTheBlank()
         {
             // Type 5 identifies this class. QuestionSelectAndPlace uses 6.
-            Type = 5;
+            Type = FILL_IN_THE_BLANK;
         }
 
         //Case sensitive
