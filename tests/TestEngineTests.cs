@@ -253,7 +253,7 @@ namespace Tests
             Assert.Equal(new[] { "Addressing|2|50%", "Tools|1|0%" }, ((ListView)Dialogs.Find(r, "listViewBuf1")).Items.Cast<ListViewItem>()
                 .Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))));
             Assert.Equal(new object[] { "B", "A, C", "ICMP" }, r.examProperties.ToArray());
-            Assert.Equal(new object[] { "B", "", "UDP" }, r.settingsList1.Select(s => s[3]).ToArray());
+            Assert.Equal(new object[] { "B", "", "UDP" }, r.settingsList.Select(s => s[3]).ToArray());
         }
     }
 }

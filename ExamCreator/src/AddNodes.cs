@@ -12,13 +12,13 @@ namespace ExamCreator
         /// </summary>
         public static int INDEX = -1;
         public static bool ALLOW = false;
-        public AddNodes(string s, int picture, bool allow)
+        public AddNodes(string text, int picture, bool allow)
         {
             CHOICE = string.Empty;
             INDEX = -1;
             ALLOW = false;
             InitializeComponent();
-            textBoxBuf1.Text = s;
+            textBoxBuf1.Text = text;
             // Item order matches the image list indexes 0 to 6, so a picture index from the caller
             // selects the same shape.
             this.shapesComboBoxEx.Items.Add(new ComboBoxExItem("Root", 0));
@@ -63,14 +63,14 @@ namespace ExamCreator
             else
             {
                 #region for_screens
-                string s=string.Empty;
+                string trimmedText=string.Empty;
                 // Trimmed text is cut to 255 characters; for example 300 characters keep the first
                 // 255.
                 if (this.textBoxBuf1.Text.Trim().Length > 255)
-                    s = this.textBoxBuf1.Text.Trim().Substring(0, 255);
+                    trimmedText = this.textBoxBuf1.Text.Trim().Substring(0, 255);
                 else
-                    s = this.textBoxBuf1.Text.Trim();
-                CHOICE = s;
+                    trimmedText = this.textBoxBuf1.Text.Trim();
+                CHOICE = trimmedText;
                 #endregion
                 INDEX = this.shapesComboBoxEx.SelectedIndex;
                 // Item 0 is "false", so any other selected index means true.

@@ -27,7 +27,7 @@ namespace ExamCreator
         private PanouBuf panel3;
         private PanouBuf explanationPanel;
         private ExRichTextBox exRichTextBox2;
-        private LabelBuf exRichTextBox1;
+        private LabelBuf explanationLabel;
         private PanouBuf panel2;
         private TextBoxBuf textBox1;
         private LabelBuf label2;
@@ -89,15 +89,15 @@ namespace ExamCreator
         /// </summary>
         private void FillAnswerLists()
         {
-            ArrayList left = new ArrayList(question.AnswerChoicesList);
+            ArrayList remaining = new ArrayList(question.AnswerChoicesList);
             this.listBox2.Items.Clear();
             foreach (string s in question.OrderedList)
             {
                 this.listBox2.Items.Add(s);
-                left.Remove(s);
+                remaining.Remove(s);
             }
             this.listBox3.Items.Clear();
-            foreach (string s in left)
+            foreach (string s in remaining)
                 this.listBox3.Items.Add(s);
         }
 
@@ -277,7 +277,7 @@ namespace ExamCreator
             this.panel3 = new PanouBuf();
             this.explanationPanel = new PanouBuf();
             this.exRichTextBox2 = new ExRichTextBox();
-            this.exRichTextBox1 = new LabelBuf();
+            this.explanationLabel = new LabelBuf();
             this.panel2 = new PanouBuf();
             this.textBox1 = new TextBoxBuf();
             this.label2 = new LabelBuf();
@@ -669,7 +669,7 @@ namespace ExamCreator
             this.explanationPanel.AutoSize = true;
             this.explanationPanel.BorderStyle = BorderStyle.FixedSingle;
             this.explanationPanel.Controls.Add(this.exRichTextBox2);
-            this.explanationPanel.Controls.Add(this.exRichTextBox1);
+            this.explanationPanel.Controls.Add(this.explanationLabel);
             this.explanationPanel.Dock = DockStyle.Top;
             this.explanationPanel.Location = new Point(0, 0);
             this.explanationPanel.Name = "explanationPanel";
@@ -694,15 +694,15 @@ namespace ExamCreator
             this.exRichTextBox2.Text = "";
             this.exRichTextBox2.TextColor = RtfColor.Black;
             // 
-            // exRichTextBox1
+            // explanationLabel
             // 
-            this.exRichTextBox1.BackColor = SystemColors.Info;
-            this.exRichTextBox1.Dock = DockStyle.Top;
-            this.exRichTextBox1.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.exRichTextBox1.Location = new Point(0, 0);
-            this.exRichTextBox1.Name = "exRichTextBox1";
-            this.exRichTextBox1.Size = new Size(646, 13);
-            this.exRichTextBox1.TabIndex = 4;
+            this.explanationLabel.BackColor = SystemColors.Info;
+            this.explanationLabel.Dock = DockStyle.Top;
+            this.explanationLabel.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.explanationLabel.Location = new Point(0, 0);
+            this.explanationLabel.Name = "explanationLabel";
+            this.explanationLabel.Size = new Size(646, 13);
+            this.explanationLabel.TabIndex = 4;
             // 
             // panel2
             // 

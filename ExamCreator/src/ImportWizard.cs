@@ -287,10 +287,10 @@ namespace ExamCreator
 							// will take in the exam. Sections use inclusive start and end numbers,
 							// and every section whose range contains the number is counted. If
 							// ranges overlap, the last matching section's name is the one kept.
-							int temp = exam.Questions.Count+1;
+							int fillInQuestionNumber = exam.Questions.Count+1;
 							for(int j=0; j< ((ArrayList)results[3]).Count;j++)
 							{
-								if(temp <= sections[j].iEndQueNo && temp >= sections[j].iStartQueNo)
+								if(fillInQuestionNumber <= sections[j].iEndQueNo && fillInQuestionNumber >= sections[j].iStartQueNo)
 								{
 									question.Section = sections[j].Name;
 									sections[j].Questions++;
@@ -310,7 +310,7 @@ namespace ExamCreator
 							// Option j is correct when the key equals the letter at index j, so
 							// the first option is "A" and the second "B". Options beyond the
 							// letters in alfabet would index past the array.
-							if(alfabet[j].ToString().Equals(ans))
+							if(alfabet[j].Equals(ans))
 								correct=true;
 							else
 								correct=false;
@@ -318,10 +318,10 @@ namespace ExamCreator
 								correct));
 						}
 						((QuestionMultipleChoiceSingleSelect)question).explanation = (byte[])((ArrayList)results[2])[(i*5)+2];
-						int tempQue = exam.Questions.Count+1;
+						int questionNumber = exam.Questions.Count+1;
 						for(int j=0; j< ((ArrayList)results[3]).Count;j++)
 						{
-							if(tempQue <= sections[j].iEndQueNo && tempQue >= sections[j].iStartQueNo)
+							if(questionNumber <= sections[j].iEndQueNo && questionNumber >= sections[j].iStartQueNo)
 							{
 								question.Section = sections[j].Name;
 								sections[j].Questions++;
@@ -340,10 +340,10 @@ namespace ExamCreator
 							((QuestionFillInTheBlank)question).theQuestion = (byte[])((ArrayList)results[2])[(i*5)+0];
 							((QuestionFillInTheBlank)question).Answer      = answr;
 							((QuestionFillInTheBlank)question).explanation = (byte[])((ArrayList)results[2])[(i*5)+2];
-							int temp = exam.Questions.Count+1;
+							int fillInQuestionNumber = exam.Questions.Count+1;
 							for(int j=0; j< ((ArrayList)results[3]).Count;j++)
 							{
-								if(temp <= sections[j].iEndQueNo && temp >= sections[j].iStartQueNo)
+								if(fillInQuestionNumber <= sections[j].iEndQueNo && fillInQuestionNumber >= sections[j].iStartQueNo)
 								{
 									question.Section = sections[j].Name;
 									sections[j].Questions++;
@@ -365,7 +365,7 @@ namespace ExamCreator
 							bool correct = false;
 							for(int k=0;k<data.Length;k++)
 							{
-								if(data[k].Trim().Equals(alfabet[j].ToString()))
+								if(data[k].Trim().Equals(alfabet[j]))
 								{
 									correct=true;
 									break;
@@ -376,10 +376,10 @@ namespace ExamCreator
 								correct));
 						}
 						((QuestionMultipleChoiceMultipleSelect)question).explanation = (byte[])((ArrayList)results[2])[(i*5)+2];
-						int tempy = exam.Questions.Count+1;
+						int questionNumber = exam.Questions.Count+1;
 						for(int j=0; j< ((ArrayList)results[3]).Count;j++)
 						{
-							if(tempy <= sections[j].iEndQueNo && tempy >= sections[j].iStartQueNo)
+							if(questionNumber <= sections[j].iEndQueNo && questionNumber >= sections[j].iStartQueNo)
 							{
 								question.Section = sections[j].Name;
 								sections[j].Questions++;

@@ -30,12 +30,12 @@ namespace ExamCreator
         {
             // The question list holds the selected exam's questions. Entry 0 is blank and means
             // "exam only". Entry n selects question node n-1.
-            ((ComboBox)questionNumberComboBox).Items.Clear();
-            ((ComboBox)questionNumberComboBox).Items.Add("");
+            questionNumberComboBox.Items.Clear();
+            questionNumberComboBox.Items.Add("");
 
             for (int i = 1; i <= principal.arrayWithExams[examComboBox.SelectedIndex].Questions.Count; i++)
             {
-                ((ComboBox)questionNumberComboBox).Items.Add(i);
+                questionNumberComboBox.Items.Add(i);
             }
             questionNumberComboBox.SelectedIndex = 0;
         }

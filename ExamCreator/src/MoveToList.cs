@@ -60,18 +60,18 @@ namespace ExamCreator
             // Picking the question's current exam changes nothing and only closes the form.
             if (examComboBox.SelectedIndex != examIndex)
             {
-                Exam tempForNewList = principal.arrayWithExams[examComboBox.SelectedIndex];
-                Exam tempForOldList = principal.arrayWithExams[examIndex];
+                Exam targetExam = principal.arrayWithExams[examComboBox.SelectedIndex];
+                Exam sourceExam = principal.arrayWithExams[examIndex];
                 // Take the reference before RemoveAt, which shifts later questions down. The
                 // question is appended to the end of the target exam.
-                Question temporary = tempForOldList.Questions[questionIndex];
-                tempForOldList.Questions.RemoveAt(questionIndex);
-                tempForNewList.Questions.Add(temporary);
+                Question movedQuestion = sourceExam.Questions[questionIndex];
+                sourceExam.Questions.RemoveAt(questionIndex);
+                targetExam.Questions.Add(movedQuestion);
 
                 // The tree node moves the same way, mirroring the data move above.
-                System.Windows.Forms.TreeNode temp = principal.examTreeView.Nodes[0].Nodes[examIndex].Nodes[questionIndex];
+                System.Windows.Forms.TreeNode movedNode = principal.examTreeView.Nodes[0].Nodes[examIndex].Nodes[questionIndex];
                 principal.examTreeView.Nodes[0].Nodes[examIndex].Nodes.RemoveAt(questionIndex);
-                principal.examTreeView.Nodes[0].Nodes[examComboBox.SelectedIndex].Nodes.Add(temp);
+                principal.examTreeView.Nodes[0].Nodes[examComboBox.SelectedIndex].Nodes.Add(movedNode);
                 principal.RenameQuestions();
 
                 // Removes at the same index, so the list view must show the current exam's

@@ -23,7 +23,7 @@ namespace ExamCreator
         /// One shared rich text box holds the loaded document for all parsing methods, so imports
         /// must not run at the same time.
         /// </summary>
-        private static ExRichTextBox mascota = new ExRichTextBox();
+        private static ExRichTextBox richTextBox = new ExRichTextBox();
         private static string[] letters = {"A","B","C","D","E","F","G","H","I","J","K","L","M","N","O","P","Q","R","S","T","U","V","W","X","Y","Z"};
 
         #region Control Inviking Delegates
@@ -59,11 +59,11 @@ namespace ExamCreator
                 SetLabelText(importProgress.statusLabel, "Loading file...");
 				//populating the cloned rich text box
 				if(fileType.Equals("rtf"))
-					mascota.LoadFile(sourceFile);
+					richTextBox.LoadFile(sourceFile);
 				else
 				{
 					using(StreamReader sr=new StreamReader(sourceFile))
-						mascota.Text=sr.ReadToEnd();
+						richTextBox.Text=sr.ReadToEnd();
 				}
 
 				if(getDescription)
@@ -71,23 +71,23 @@ namespace ExamCreator
                     SetLabelText(importProgress.statusLabel, "Loading description...");
 					// Everything before the first question delimiter is taken as the exam
 					// description.
-					int endOfDescription=mascota.Find(questionDelimiter);
-					mascota.Select(0,endOfDescription);
+					int endOfDescription=richTextBox.Find(questionDelimiter);
+					richTextBox.Select(0,endOfDescription);
 					if(fileType.Equals("rtf"))
-                        finalArray.Add(MainForm.Lzo.Compress(Encoding.Default.GetBytes(mascota.SelectedRtf)));
+                        finalArray.Add(MainForm.Lzo.Compress(Encoding.Default.GetBytes(richTextBox.SelectedRtf)));
 					else
-                        finalArray.Add(MainForm.Lzo.Compress(Encoding.Default.GetBytes(mascota.SelectedText)));
+                        finalArray.Add(MainForm.Lzo.Compress(Encoding.Default.GetBytes(richTextBox.SelectedText)));
 				}
 				else
                     finalArray.Add(MainForm.Lzo.Compress(Encoding.Default.GetBytes("")));
 
-                ArrayList questions = CountNumberOfQuestions(mascota, questionDelimiter, importProgress);
+                ArrayList questions = CountNumberOfQuestions(richTextBox, questionDelimiter, importProgress);
 				ArrayList sectionDescriptionArray=(ArrayList)((ArrayList)questions[2]).Clone();
 				numberOfQuestions=int.Parse(questions[0].ToString());
-				// justForQue holds, per question, a start offset followed by a section number, and
+				// questionPositions holds, per question, a start offset followed by a section number, and
 				// ends with the text length, so entry (i*2)-2 is question i's start, (i*2)-1 its
 				// section and i*2 the next question's start.
-				ArrayList tempArray=(ArrayList)((ArrayList)questions[1]).Clone();
+				ArrayList questionPositions=(ArrayList)((ArrayList)questions[1]).Clone();
 				numberOfQuestionsInSections=(ArrayList)((ArrayList)questions[2]).Clone();
 				questions=null;
 				System.GC.Collect();
@@ -110,20 +110,20 @@ namespace ExamCreator
 					else
 						qDelimiter=QPREFIX_WITH_DOT;
 
-					int numOfAns=NumberOfAnswers(mascota, qDelimiter, int.Parse(tempArray[(i*2)-2].ToString()), int.Parse(tempArray[i*2].ToString()));
+					int numOfAns=NumberOfAnswers(richTextBox, qDelimiter, int.Parse(questionPositions[(i*2)-2].ToString()), int.Parse(questionPositions[i*2].ToString()));
 					ArrayList arrAns=new ArrayList(numOfAns);
 					
 					// Each question adds five entries to oneQueArray in a fixed order: question
 					// text, answer list, explanation, correct answer, section number.
-					oneQueArray.Add(MainForm.Lzo.Compress(Encoding.Default.GetBytes(GetQuestionText(mascota, qDelimiter, int.Parse(tempArray[(i*2)-2].ToString()), fileType))));
+					oneQueArray.Add(MainForm.Lzo.Compress(Encoding.Default.GetBytes(GetQuestionText(richTextBox, qDelimiter, int.Parse(questionPositions[(i*2)-2].ToString()), fileType))));
 					
 					for(int j=0;j<numOfAns;j++)
-						arrAns.Add(MainForm.Lzo.Compress(Encoding.Default.GetBytes(GetAnswer(mascota, qDelimiter, j, numOfAns, int.Parse(tempArray[(i*2)-2].ToString()), fileType))));
+						arrAns.Add(MainForm.Lzo.Compress(Encoding.Default.GetBytes(GetAnswer(richTextBox, qDelimiter, j, numOfAns, int.Parse(questionPositions[(i*2)-2].ToString()), fileType))));
 					arrAns.TrimToSize();
 					oneQueArray.Add(arrAns);
-					oneQueArray.Add(MainForm.Lzo.Compress(Encoding.Default.GetBytes(GetExplanation(mascota, qDelimiter, int.Parse(tempArray[(i*2)-2].ToString()), int.Parse(tempArray[i*2].ToString()), fileType))));
-					oneQueArray.Add(MainForm.Lzo.Compress(Encoding.Default.GetBytes(GetCorrectAnswer(mascota, qDelimiter, int.Parse(tempArray[(i*2)-2].ToString()), int.Parse(tempArray[i*2].ToString())))));
-					oneQueArray.Add(int.Parse(tempArray[(i*2)-1].ToString()));
+					oneQueArray.Add(MainForm.Lzo.Compress(Encoding.Default.GetBytes(GetExplanation(richTextBox, qDelimiter, int.Parse(questionPositions[(i*2)-2].ToString()), int.Parse(questionPositions[i*2].ToString()), fileType))));
+					oneQueArray.Add(MainForm.Lzo.Compress(Encoding.Default.GetBytes(GetCorrectAnswer(richTextBox, qDelimiter, int.Parse(questionPositions[(i*2)-2].ToString()), int.Parse(questionPositions[i*2].ToString())))));
+					oneQueArray.Add(int.Parse(questionPositions[(i*2)-1].ToString()));
                     int progress = (int)(((float)i / numberOfQuestions) * 100);
                     worker.ReportProgress(progress);
 					System.GC.Collect();
@@ -145,14 +145,14 @@ namespace ExamCreator
 			return finalArray;
 		}
 
-		private static ArrayList CountNumberOfQuestions(ExRichTextBox mascota, string delimiter, ImportProgress importProgress)
+		private static ArrayList CountNumberOfQuestions(ExRichTextBox richTextBox, string delimiter, ImportProgress importProgress)
         {
 			string qDeli=delimiter;//question delimiter
 			int i=1, j=1;
-			int qFndStart=0, sFndStart=0, temp=0;
-			int pShow=0, qShow=0, sqFndStart=0, sqFndEnd=0;
+			int qFndStart=0, sFndStart=0, endQueNo=0;
+			int detailsStart=0, startQueNo=0, sqFndStart=0, sqFndEnd=0;
 			ArrayList sectionDescription=new ArrayList();
-			ArrayList justForQue=new ArrayList();
+			ArrayList questionPositions=new ArrayList();
 			ArrayList returnArray=new ArrayList();
 			bool firstRound=true;
 			while(true)
@@ -160,17 +160,17 @@ namespace ExamCreator
                 // Once no further "Section N:" heading is found, sFndStart stays -1 and section
                 // searching stops for the rest of the scan.
                 if (sFndStart != -1) 
-					sFndStart=mascota.Find("Section " + i.ToString() + ":", sFndStart, RichTextBoxFinds.None);
+					sFndStart=richTextBox.Find("Section " + i.ToString() + ":", sFndStart, RichTextBoxFinds.None);
 				if(firstRound)
-					qFndStart=mascota.Find(qDeli, qFndStart, RichTextBoxFinds.None);
+					qFndStart=richTextBox.Find(qDeli, qFndStart, RichTextBoxFinds.None);
 				else
-					qFndStart=mascota.Find(qDeli, qFndStart+1, RichTextBoxFinds.None);
+					qFndStart=richTextBox.Find(qDeli, qFndStart+1, RichTextBoxFinds.None);
 				firstRound=false;
 				//exit the loop if he couldn't find anymore questions
 				if(qFndStart==-1)
 					break;
 				//if the question delimiter is found in middle of the sentence, skip it
-				if(((qFndStart!=0)&&(!char.IsControl(mascota.Text[qFndStart-1]))))
+				if(((qFndStart!=0)&&(!char.IsControl(richTextBox.Text[qFndStart-1]))))
 				{
 					qFndStart+=qDeli.Length;
 				}
@@ -187,92 +187,92 @@ namespace ExamCreator
 						qDeli="Q"+(j+1).ToString();
 					else
 						qDeli="Q.";
-					justForQue.Add(qFndStart);
+					questionPositions.Add(qFndStart);
                     SetLabelText(importProgress.statusLabel, "Counting number of questions... (" + j.ToString() + " found)");
                     j++;
 					if(((sFndStart<qFndStart))&&(sFndStart!=-1))
 					{
-						pShow=mascota.Find("Details:",sFndStart, RichTextBoxFinds.WholeWord);
-						sqFndStart=mascota.Find("(",sFndStart, RichTextBoxFinds.None);
+						detailsStart=richTextBox.Find("Details:",sFndStart, RichTextBoxFinds.WholeWord);
+						sqFndStart=richTextBox.Find("(",sFndStart, RichTextBoxFinds.None);
 						// Skips the literal "Section N:"; 9 is the length of "Section :" and the
 						// digits of N are added, so for section 12 the name starts 11 characters
 						// after sFndStart. The spaces around the name are trimmed.
-						mascota.Select(sFndStart+9+i.ToString().Length, sqFndStart-(sFndStart+9+i.ToString().Length));
-                        string name = mascota.SelectedText.Trim();
-						sqFndEnd=mascota.Find("to",sqFndStart, RichTextBoxFinds.WholeWord);
+						richTextBox.Select(sFndStart+9+i.ToString().Length, sqFndStart-(sFndStart+9+i.ToString().Length));
+                        string name = richTextBox.SelectedText.Trim();
+						sqFndEnd=richTextBox.Find("to",sqFndStart, RichTextBoxFinds.WholeWord);
 						// The first number of the range lies between "(" and the word "to", so for
 						// "(3 to 7)" this selects "3 ".
-						mascota.Select(sqFndStart+1,sqFndEnd-sqFndStart-1);
-						string temp1="";
-						temp1=mascota.SelectedText.Trim();
-						qShow=int.Parse(temp1);
-						sqFndStart=mascota.Find("to",sqFndStart, RichTextBoxFinds.WholeWord);
-						sqFndEnd=mascota.Find(")",sqFndStart, RichTextBoxFinds.None);
+						richTextBox.Select(sqFndStart+1,sqFndEnd-sqFndStart-1);
+						string numberText="";
+						numberText=richTextBox.SelectedText.Trim();
+						startQueNo=int.Parse(numberText);
+						sqFndStart=richTextBox.Find("to",sqFndStart, RichTextBoxFinds.WholeWord);
+						sqFndEnd=richTextBox.Find(")",sqFndStart, RichTextBoxFinds.None);
 						// The end of the range lies between "to" and ")"; the +2 skips the word
 						// "to" itself.
-						mascota.Select(sqFndStart+2,sqFndEnd-sqFndStart-2);
-						temp1=mascota.SelectedText.Trim();
-						temp=int.Parse(temp1);
+						richTextBox.Select(sqFndStart+2,sqFndEnd-sqFndStart-2);
+						numberText=richTextBox.SelectedText.Trim();
+						endQueNo=int.Parse(numberText);
 						// The section description runs from just after "Details:" (8 characters)
 						// up to the first question of the section.
-						mascota.Select(pShow+8, qFndStart-(pShow+8));
+						richTextBox.Select(detailsStart+8, qFndStart-(detailsStart+8));
 						Section sObject=new Section();
-                        sObject.SectionDescription = mascota.SelectedRtf.Trim();
+                        sObject.SectionDescription = richTextBox.SelectedRtf.Trim();
 						sObject.Name=name;
-						sObject.iStartQueNo=qShow;
-						sObject.iEndQueNo=temp;
+						sObject.iStartQueNo=startQueNo;
+						sObject.iEndQueNo=endQueNo;
 						sectionDescription.Add(sObject);
 						// Each question records the number of the last section heading before it,
 						// or 0 before the first heading.
-						justForQue.Add(i);
+						questionPositions.Add(i);
 						i++;
 					}
 					else
 					{
-						justForQue.Add(i-1);
+						questionPositions.Add(i-1);
 
 					}
 				}
 			}
 
 			// The text length closes the list so that the last question has an end offset at i*2.
-			justForQue.Add(mascota.Text.Length);
+			questionPositions.Add(richTextBox.Text.Length);
 			returnArray.Add(j);
-			returnArray.Add(justForQue);
+			returnArray.Add(questionPositions);
 			returnArray.Add(sectionDescription);
 			return returnArray;
 		}
 
-		private static string GetCorrectAnswer(ExRichTextBox mascota, string questionDelimiter, int pos1, int pos2)
+		private static string GetCorrectAnswer(ExRichTextBox richTextBox, string questionDelimiter, int pos1, int pos2)
 		{
-			int fndStart=mascota.Find("Answer:", pos1, RichTextBoxFinds.WholeWord);
-			int fndEnd=mascota.Text.IndexOf('\n', fndStart);
+			int fndStart=richTextBox.Find("Answer:", pos1, RichTextBoxFinds.WholeWord);
+			int fndEnd=richTextBox.Text.IndexOf('\n', fndStart);
 			// The correct answer is the rest of the line after "Answer:", which is 7 characters
 			// long.
-			mascota.Select(fndStart+7, fndEnd-fndStart-7);
-			return mascota.SelectedText.Trim();
+			richTextBox.Select(fndStart+7, fndEnd-fndStart-7);
+			return richTextBox.SelectedText.Trim();
 		}
 
-		private static string GetExplanation(ExRichTextBox mascota, string questionDelimiter, int pos1, int pos2, string fileType)
+		private static string GetExplanation(ExRichTextBox richTextBox, string questionDelimiter, int pos1, int pos2, string fileType)
 		{
-			int correctAnsStart=mascota.Find("Answer:",pos1,RichTextBoxFinds.WholeWord);
+			int correctAnsStart=richTextBox.Find("Answer:",pos1,RichTextBoxFinds.WholeWord);
 			int explnnStart=correctAnsStart;
 			// The explanation starts on the line after "Answer:"; leading whitespace is then
 			// skipped.
-			while(mascota.Text[explnnStart]!='\n')
+			while(richTextBox.Text[explnnStart]!='\n')
 			{
 				explnnStart++;
-				if(explnnStart>=mascota.Text.Length)
+				if(explnnStart>=richTextBox.Text.Length)
 					break;
 			}
 
 			int tempIndex=0;
-			while((explnnStart+tempIndex<mascota.Text.Length)&&(mascota.Text[explnnStart+tempIndex].ToString().Trim().Equals(String.Empty)))
+			while((explnnStart+tempIndex<richTextBox.Text.Length)&&(richTextBox.Text[explnnStart+tempIndex].ToString().Trim().Equals(String.Empty)))
 			{
-				while((explnnStart+tempIndex<mascota.Text.Length)&&(mascota.Text[explnnStart+tempIndex].ToString().Trim().Equals(String.Empty)))
+				while((explnnStart+tempIndex<richTextBox.Text.Length)&&(richTextBox.Text[explnnStart+tempIndex].ToString().Trim().Equals(String.Empty)))
 				{
 					tempIndex++;
-				    if((explnnStart+tempIndex<mascota.Text.Length)&&(mascota.Text[explnnStart+tempIndex].ToString().Trim().Equals(String.Empty)))
+				    if((explnnStart+tempIndex<richTextBox.Text.Length)&&(richTextBox.Text[explnnStart+tempIndex].ToString().Trim().Equals(String.Empty)))
 						break;
 				}
 				
@@ -280,50 +280,50 @@ namespace ExamCreator
 			}
 			explnnStart=explnnStart+tempIndex;
 
-			int nextSecLoc=mascota.Find("Section",pos1,RichTextBoxFinds.WholeWord);
+			int nextSecLoc=richTextBox.Find("Section",pos1,RichTextBoxFinds.WholeWord);
 			if(nextSecLoc!=-1)
 			{
 				// When a "Section" heading falls inside this question's range, the explanation
 				// stops before it so the next section's heading is not included.
 				if((nextSecLoc>pos1)&&(nextSecLoc<pos2))
-					mascota.Select(explnnStart, nextSecLoc-explnnStart);
+					richTextBox.Select(explnnStart, nextSecLoc-explnnStart);
 				else if((pos2>=explnnStart)&&(explnnStart>pos1))
-					mascota.Select(explnnStart, pos2-explnnStart);
+					richTextBox.Select(explnnStart, pos2-explnnStart);
 			}
 			else
-				mascota.Select(explnnStart, pos2-explnnStart);
+				richTextBox.Select(explnnStart, pos2-explnnStart);
 		
 			string	returnString=string.Empty;
 			if(fileType.Equals("rtf"))
 			{
 				// The first \li indentation control word is removed from the RTF, up to the next
 				// backslash, so the imported text does not keep the source indentation.
-				int indent=mascota.SelectedRtf.IndexOf("\\li");
+				int indent=richTextBox.SelectedRtf.IndexOf("\\li");
 				if(indent!=-1)
 				{
-					int indActualEnd=mascota.SelectedRtf.IndexOf("\\",indent+1);
+					int indActualEnd=richTextBox.SelectedRtf.IndexOf("\\",indent+1);
 					
-					returnString=mascota.SelectedRtf.Replace(mascota.SelectedRtf.Substring(indent,indActualEnd-indent),"");
+					returnString=richTextBox.SelectedRtf.Replace(richTextBox.SelectedRtf.Substring(indent,indActualEnd-indent),"");
 					
 				}
 				else
-					returnString=mascota.SelectedRtf;
+					returnString=richTextBox.SelectedRtf;
 				
 				
 			}
 			else
 			{
-				returnString=mascota.SelectedText;
+				returnString=richTextBox.SelectedText;
 				
 			}
 				
 			return returnString;
 		}
 
-		private static string GetQuestionText(ExRichTextBox mascota, string questionDelimiter, int pos1, string fileType)
+		private static string GetQuestionText(ExRichTextBox richTextBox, string questionDelimiter, int pos1, string fileType)
 		{
-			int answer1=mascota.Find("A.",pos1,RichTextBoxFinds.MatchCase);
-			int answer2=mascota.Find("Answer",pos1,RichTextBoxFinds.MatchCase);
+			int answer1=richTextBox.Find("A.",pos1,RichTextBoxFinds.MatchCase);
+			int answer2=richTextBox.Find("Answer",pos1,RichTextBoxFinds.MatchCase);
 			// The question text ends at whichever comes first, the first "A." choice or "Answer";
 			// when there is no "A." it ends at "Answer".
 			if((answer2<answer1)&&(answer2!=-1))
@@ -331,113 +331,113 @@ namespace ExamCreator
 			else if((answer1==-1))
 				answer1=answer2;
 			int tempIndex=0;
-			if(mascota.Text[pos1+questionDelimiter.Length].ToString().Trim().Equals(String.Empty))
+			if(richTextBox.Text[pos1+questionDelimiter.Length].ToString().Trim().Equals(String.Empty))
 			{
-				while((mascota.Text[pos1+questionDelimiter.Length+tempIndex].ToString().Trim().Equals(String.Empty)))
+				while((richTextBox.Text[pos1+questionDelimiter.Length+tempIndex].ToString().Trim().Equals(String.Empty)))
 				{
 					tempIndex++;
 					
-					if(!(mascota.Text[pos1+questionDelimiter.Length+tempIndex].ToString().Trim().Equals(String.Empty)))
+					if(!(richTextBox.Text[pos1+questionDelimiter.Length+tempIndex].ToString().Trim().Equals(String.Empty)))
 						break;
 				
 				}
-				mascota.Select(pos1+questionDelimiter.Length+tempIndex, answer1-pos1-questionDelimiter.Length-tempIndex);
+				richTextBox.Select(pos1+questionDelimiter.Length+tempIndex, answer1-pos1-questionDelimiter.Length-tempIndex);
 			}
 			else
 			{
-				mascota.Select(pos1+questionDelimiter.Length, answer1-pos1-questionDelimiter.Length);
+				richTextBox.Select(pos1+questionDelimiter.Length, answer1-pos1-questionDelimiter.Length);
 			}
 			string returnString=string.Empty;
 			
 			if(fileType.Equals("rtf"))
 			{
-				int indent=mascota.SelectedRtf.IndexOf("\\li");
+				int indent=richTextBox.SelectedRtf.IndexOf("\\li");
 				if(indent!=-1)
 				{
-					int indActualEnd=mascota.SelectedRtf.IndexOf("\\",indent+1);
+					int indActualEnd=richTextBox.SelectedRtf.IndexOf("\\",indent+1);
 					
-					returnString=mascota.SelectedRtf.Replace(mascota.SelectedRtf.Substring(indent,indActualEnd-indent),"");
+					returnString=richTextBox.SelectedRtf.Replace(richTextBox.SelectedRtf.Substring(indent,indActualEnd-indent),"");
 				}
 				else
-					returnString=mascota.SelectedRtf;
+					returnString=richTextBox.SelectedRtf;
 				
 			}
 			else
 			{
-				returnString=mascota.SelectedText;
+				returnString=richTextBox.SelectedText;
 			}
 			return returnString;
 		
 		}
 
-		private static string GetAnswer(ExRichTextBox mascota, string questionDelimiter, int l, int numberOfQuestions, int pos1, string fileType)
+		private static string GetAnswer(ExRichTextBox richTextBox, string questionDelimiter, int answerIndex, int numOfAns, int pos1, string fileType)
         {
-			int i=0;
+			int choiceStart=0;
 			int end=0;
-			int end1=0;
-			end1=mascota.Find("Answer:",pos1,RichTextBoxFinds.WholeWord);
-			// Answer choices are found by letter label, so choice l is the first "X." after the
-			// question start for letter index l.
-			i=mascota.Find(letters[l]+".",pos1,RichTextBoxFinds.MatchCase);
+			int answerStart=0;
+			answerStart=richTextBox.Find("Answer:",pos1,RichTextBoxFinds.WholeWord);
+			// Answer choices are found by letter label, so choice answerIndex is the first "X." after the
+			// question start for letter index answerIndex.
+			choiceStart=richTextBox.Find(letters[answerIndex]+".",pos1,RichTextBoxFinds.MatchCase);
 			int tempIndex=0;
-			while(mascota.Text[i+2+tempIndex].ToString().Trim().Equals(String.Empty))
+			while(richTextBox.Text[choiceStart+2+tempIndex].ToString().Trim().Equals(String.Empty))
 			{
-				while(mascota.Text[i+2+tempIndex].ToString().Trim().Equals(String.Empty))
+				while(richTextBox.Text[choiceStart+2+tempIndex].ToString().Trim().Equals(String.Empty))
 				{
 					tempIndex++;
 			
-					if(mascota.Text[i+2+tempIndex].ToString().Trim().Equals(String.Empty))
+					if(richTextBox.Text[choiceStart+2+tempIndex].ToString().Trim().Equals(String.Empty))
 						break;
 			
 				}
 				
 			}
-			i+=tempIndex;
+			choiceStart+=tempIndex;
 			
 			// The last choice ends at "Answer:"; the others end at the next letter's label, or at
 			// "Answer:" if that comes sooner.
-			if((l+2)>numberOfQuestions)
+			if((answerIndex+2)>numOfAns)
 				//then its the last one
-				end=end1;
+				end=answerStart;
 			else
 			{
-				end=mascota.Find(letters[l+1]+".",pos1,RichTextBoxFinds.MatchCase);
-				if(end>end1)
-					end=end1;
+				end=richTextBox.Find(letters[answerIndex+1]+".",pos1,RichTextBoxFinds.MatchCase);
+				if(end>answerStart)
+					end=answerStart;
 			}
 			if(end==-1)
-				end=mascota.Find("Answer:",i,RichTextBoxFinds.WholeWord);
-			mascota.Select(i+2,end-i-2);
+				end=richTextBox.Find("Answer:",choiceStart,RichTextBoxFinds.WholeWord);
+			richTextBox.Select(choiceStart+2,end-choiceStart-2);
 			string returnString=string.Empty;
 			
 			if(fileType.Equals("rtf"))
 			{
-				string temp=string.Empty;
-				int lastpar=mascota.SelectedRtf.Trim().LastIndexOf(@"\par");
+				string choiceRtf=string.Empty;
+				int lastpar=richTextBox.SelectedRtf.Trim().LastIndexOf(@"\par");
 				// A trailing \par at the end of the selected RTF is removed so the choice does not
 				// carry an extra paragraph break; the 7 allows for the characters that follow \par
 				// in the trimmed RTF.
-				if(lastpar+7==mascota.SelectedRtf.Trim().Length)
+				if(lastpar+7==richTextBox.SelectedRtf.Trim().Length)
 				{
-					temp=mascota.SelectedRtf.Substring(0,lastpar)+mascota.SelectedRtf.Substring(lastpar+4); //+4 because of removing \n because of \par
+					choiceRtf=richTextBox.SelectedRtf.Substring(0,lastpar)+richTextBox.SelectedRtf.Substring(lastpar+4); //+4 because of removing \n because of \par
 				}
 				else
 				{
-					temp=mascota.SelectedRtf;
+					choiceRtf=richTextBox.SelectedRtf;
 				}
 				
-				int indent=temp.IndexOf("\\li");
+				int indent=choiceRtf.IndexOf("\\li");
 				if(indent!=-1)
 				{
-					int indActualEnd=temp.IndexOf("\\",indent+1);
-					returnString=temp.Replace(temp.Substring(indent,indActualEnd-indent),"");
+					int indActualEnd=choiceRtf.IndexOf("\\",indent+1);
+					returnString=choiceRtf.Replace(choiceRtf.Substring(indent,indActualEnd-indent),"");
 				}
 				else
-					returnString=temp;
+					returnString=choiceRtf;
 			}
 			else
 			{
-				returnString=mascota.SelectedText;
+				returnString=richTextBox.SelectedText;
 			}
 			return returnString;
 		}
@@ -446,21 +446,21 @@ namespace ExamCreator
 		/// Counts consecutive letter labels from "A." that occur before "Answer:"; counting stops
 		/// at the first missing letter, so choices must be labelled without gaps.
 		/// </summary>
-		private static int NumberOfAnswers(ExRichTextBox mascota, string questionDelimiter, int pos1, int pos2)
+		private static int NumberOfAnswers(ExRichTextBox richTextBox, string questionDelimiter, int pos1, int pos2)
 		{
-			int xy=0;
-			int answerP=mascota.Find("Answer:",pos1,RichTextBoxFinds.WholeWord);
+			int answerCount=0;
+			int answerP=richTextBox.Find("Answer:",pos1,RichTextBoxFinds.WholeWord);
 			while(true)
 			{
-				int found=mascota.Find(letters[xy].ToString()+".", pos1, RichTextBoxFinds.MatchCase);
+				int found=richTextBox.Find(letters[answerCount]+".", pos1, RichTextBoxFinds.MatchCase);
 				if((found==-1)||(found>answerP))
 					break;
-				xy++;
+				answerCount++;
 			}
-			return xy;
+			return answerCount;
 		}
 
-		private static string GetAllQuestion(ExRichTextBox mascota, string questionDelimiter, int pos1, string fileType)
+		private static string GetAllQuestion(ExRichTextBox richTextBox, string questionDelimiter, int pos1, string fileType)
 		{
 			int quesNum=-1;
 			bool noNum=false;
@@ -476,42 +476,42 @@ namespace ExamCreator
 			while(true)
 			{
 				if(!noNum)
-					temp=mascota.Find((quesNum+1)+".",temp,RichTextBoxFinds.None); // get the next number delimiter as end of string
+					temp=richTextBox.Find((quesNum+1)+".",temp,RichTextBoxFinds.None); // get the next number delimiter as end of string
 				else
-					temp=mascota.Find("Q.",temp,RichTextBoxFinds.None);
+					temp=richTextBox.Find("Q.",temp,RichTextBoxFinds.None);
 				if(temp==-1)
 				{
 					// When no following delimiter exists, at most 1000 characters after this
 					// delimiter are returned.
-					if(mascota.Text.Length-pos1-questionDelimiter.Length>1000)
-						mascota.Select(pos1+questionDelimiter.Length,1000);
+					if(richTextBox.Text.Length-pos1-questionDelimiter.Length>1000)
+						richTextBox.Select(pos1+questionDelimiter.Length,1000);
 					else
-						mascota.Select(pos1+questionDelimiter.Length,mascota.Text.Length-pos1-questionDelimiter.Length);
+						richTextBox.Select(pos1+questionDelimiter.Length,richTextBox.Text.Length-pos1-questionDelimiter.Length);
 					if(fileType.Equals("rtf"))
-						return mascota.SelectedRtf;
+						return richTextBox.SelectedRtf;
 					else
-						return mascota.SelectedText;
+						return richTextBox.SelectedText;
 				}
 				// A match is taken as the end only when it starts the text or follows a control
 				// character or a space; otherwise the search continues past it.
-				if(!((temp!=0)&&(!char.IsControl(mascota.Text[temp-1]))&&(!mascota.Text[temp-1].Equals(' '))))
+				if(!((temp!=0)&&(!char.IsControl(richTextBox.Text[temp-1]))&&(!richTextBox.Text[temp-1].Equals(' '))))
 				{
-					mascota.SelectionStart=temp;
+					richTextBox.SelectionStart=temp;
 					break;
 				}
 				else
 				{
 					if(!noNum)
-						temp+=((quesNum+1)+".").ToString().Length;
+						temp+=((quesNum+1)+".").Length;
 					else
-						temp+=QPREFIX_WITH_DOT.ToString().Length;
+						temp+=QPREFIX_WITH_DOT.Length;
 				}
 			}
-			mascota.Select(pos1+questionDelimiter.Length, temp-pos1-questionDelimiter.Length);
+			richTextBox.Select(pos1+questionDelimiter.Length, temp-pos1-questionDelimiter.Length);
 			if(fileType.Equals("rtf"))
-				return mascota.SelectedRtf;
+				return richTextBox.SelectedRtf;
 			else
-				return mascota.SelectedText;
+				return richTextBox.SelectedText;
 		}
 	}
 }

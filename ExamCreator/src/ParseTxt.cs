@@ -19,7 +19,7 @@ namespace ExamCreator
 			string description = String.Empty;
 			StreamReader sr = new StreamReader(sourceFile);
 			
-			int numerate = 1;
+			int nextQuestionNumber = 1;
 			string q = String.Empty;
 			bool isQSet = false;
 			string line = sr.ReadLine();
@@ -27,14 +27,14 @@ namespace ExamCreator
 			{
 				if (questionDelimiter == NUMBER_WITH_DOT)
 				{
-					string prefix = numerate + ".";
+					string prefix = nextQuestionNumber + ".";
 					// Only the next number in sequence starts a question: after "1.", only a line
 					// beginning "2." does. A line that is just "2." stays in the current question.
 					if (line.Length > prefix.Length && line.StartsWith(prefix, StringComparison.Ordinal))
 					{
 						// Past 1, a question is already open, so store it before starting the
 						// next.
-						if (numerate > 1)
+						if (nextQuestionNumber > 1)
 						{
 							qarray.Add(q);
 							q = String.Empty;
@@ -42,7 +42,7 @@ namespace ExamCreator
 
 						q = q + line + Environment.NewLine;
 						isQSet = true;
-						numerate ++;
+						nextQuestionNumber ++;
 					}
 					else if (isQSet)
 					{
@@ -50,7 +50,7 @@ namespace ExamCreator
 					}
 					else
 					{
-						if (numerate == 1)
+						if (nextQuestionNumber == 1)
 						{
 							description = description + line + Environment.NewLine;
 						}

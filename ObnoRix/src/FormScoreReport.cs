@@ -81,22 +81,22 @@ namespace ObnoRix
         private void DrawAll(Graphics g1)
         {
             Image picture1;
-            RectangleF Rectangle1;
-            RectangleF Rectangle2;
+            RectangleF sourceRectangle;
+            RectangleF destRectangle;
 
             picture1 = System.Drawing.Image.FromFile(Path.Combine(System.IO.Directory.GetParent(System.IO.Directory.GetCurrentDirectory()).FullName, "history", "Captured" + poz + ".jpg"));
             // This trims 12 px from the left, top and right, and 48 px from the bottom, where the
             // button row sits. A 647x505 client gives a 623x445 source region.
-            Rectangle1 = new Rectangle(12, 12, picture1.Width - 24, picture1.Height - 60);
+            sourceRectangle = new Rectangle(12, 12, picture1.Width - 24, picture1.Height - 60);
             int width = printDocument1.PrinterSettings.DefaultPageSettings.PaperSize.Width;
             int height = printDocument1.PrinterSettings.DefaultPageSettings.PaperSize.Height;
             // PaperSize is in hundredths of an inch, so Letter at 850x1100 fills the full width
             // and the top 550 units.
-            Rectangle2 = new Rectangle(0, 0, width, height / 2);
+            destRectangle = new Rectangle(0, 0, width, height / 2);
             // The part is cut out first: libgdiplus scales a source rectangle wrongly on a
             // printer page, which pushed the right side of the report off the paper.
-            using (Image part = ((Bitmap)picture1).Clone(Rectangle1, picture1.PixelFormat))
-                g1.DrawImage(part, Rectangle2);
+            using (Image part = ((Bitmap)picture1).Clone(sourceRectangle, picture1.PixelFormat))
+                g1.DrawImage(part, destRectangle);
             // Image.FromFile keeps the file locked until disposed, and the next print needs to
             // overwrite it.
             picture1.Dispose();
@@ -108,24 +108,24 @@ namespace ObnoRix
         /// </summary>
         private void DrawForm()
         {
-            Graphics f1;
+            Graphics formGraphics;
             Image myImage;
-            Graphics tg;
-            f1 = this.CreateGraphics();
-            myImage = new Bitmap(this.ClientRectangle.Width, this.ClientRectangle.Height, f1);
-            tg = Graphics.FromImage(myImage);
-            IntPtr dc1 = f1.GetHdc();
-            IntPtr dc2 = tg.GetHdc();
+            Graphics memoryGraphics;
+            formGraphics = this.CreateGraphics();
+            myImage = new Bitmap(this.ClientRectangle.Width, this.ClientRectangle.Height, formGraphics);
+            memoryGraphics = Graphics.FromImage(myImage);
+            IntPtr dc1 = formGraphics.GetHdc();
+            IntPtr dc2 = memoryGraphics.GetHdc();
             // SRCCOPY copies source pixels unchanged.
             int SRCCOPY = 13369376;
             BitBlt(dc2, 0, 0, this.ClientRectangle.Width, this.ClientRectangle.Height, dc1, 0, 0, SRCCOPY);
             // A Graphics object is unusable while its HDC is held, so both are released before the
             // bitmap is saved.
-            f1.ReleaseHdc(dc1);
-            tg.ReleaseHdc(dc2);
+            formGraphics.ReleaseHdc(dc1);
+            memoryGraphics.ReleaseHdc(dc2);
             myImage.Save(Path.Combine(System.IO.Directory.GetParent(System.IO.Directory.GetCurrentDirectory()).FullName, "history", "Captured" + poz + ".jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);                
-            tg.Dispose();
-            f1.Dispose();
+            memoryGraphics.Dispose();
+            formGraphics.Dispose();
             myImage.Dispose();
         }
         private void btnViewAns_Click(object sender, EventArgs e)

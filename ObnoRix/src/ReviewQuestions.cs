@@ -174,7 +174,7 @@ namespace ObnoRix
             this.btnReviewAll.TabIndex = 3;
             this.btnReviewAll.Text = "Review All";
             this.btnReviewAll.UseVisualStyleBackColor = true;
-            this.btnReviewAll.Click += new System.EventHandler(this.raButton_Click);
+            this.btnReviewAll.Click += new System.EventHandler(this.btnReviewAll_Click);
             // 
             // btnClose
             // 
@@ -306,7 +306,7 @@ namespace ObnoRix
         /// <summary>
         /// Both index lists are cleared so that positions again refer directly to the full exam.
         /// </summary>
-        private void raButton_Click(object sender, EventArgs e)
+        private void btnReviewAll_Click(object sender, EventArgs e)
         {
             testEngine.markedQuestions.Clear();
             testEngine.incompleteQuestions.Clear();

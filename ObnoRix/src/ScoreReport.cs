@@ -62,12 +62,12 @@ namespace ObnoRix
         public List<Exam> arrayWithExams;
         public ArrayList examInfo;
         public ArrayList examProperties;
-        public ArrayList[] settingsList1;
+        public ArrayList[] settingsList;
 
         /// <summary>
         /// The exam lists and settings are kept only so they can be passed on to ReviewAnswers.
         /// </summary>
-        public ScoreReport(Form1 formMain, string examName, int passingScore, double userScore, ArrayList infoList, string examDate, string examTime, string examNumber, string examElapsed, string candidate, bool hideBar, List<Exam> arrayWithExams, ArrayList examInfo, ArrayList examProperties, ArrayList[] settingsList1)
+        public ScoreReport(Form1 formMain, string examName, int passingScore, double userScore, ArrayList infoList, string examDate, string examTime, string examNumber, string examElapsed, string candidate, bool hideBar, List<Exam> arrayWithExams, ArrayList examInfo, ArrayList examProperties, ArrayList[] settingsList)
         {
             InitializeComponent();
             // Hides both the answer-review caption and the whole button row, including Print, View
@@ -77,7 +77,7 @@ namespace ObnoRix
                 panouBuf4.Visible = false;
                 panouBuf3.Visible = false;	
             }
-            this.settingsList1 = settingsList1;
+            this.settingsList = settingsList;
             this.arrayWithExams = arrayWithExams;
             this.examInfo = examInfo;
             this.examProperties = examProperties;
@@ -782,9 +782,9 @@ namespace ObnoRix
 
         private void btnViewAns_Click(object sender, EventArgs e)
         {
-            ReviewAnswers rev1;
-            rev1 = new ReviewAnswers(formMain, arrayWithExams, examInfo, examProperties, settingsList1);
-            rev1.Show();
+            ReviewAnswers reviewAnswers;
+            reviewAnswers = new ReviewAnswers(formMain, arrayWithExams, examInfo, examProperties, settingsList);
+            reviewAnswers.Show();
         }
 
         private void ScoreReport_Resize(object sender, EventArgs e)

@@ -43,9 +43,7 @@ namespace ObnoRix
             // The bitmap is decoded from an in-memory copy, so the image file is not held open by
             // the returned Bitmap and can be replaced or deleted after loading.
             MemoryStream objMs = new MemoryStream((Data));
-            Bitmap objB = new Bitmap(objMs);
-           
-            return objB;
+            return new Bitmap(objMs);
 
         }
         #endregion
