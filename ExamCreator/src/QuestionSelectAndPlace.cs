@@ -3,14 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
-using RichTextBoxSpace = System.Windows.Forms.RichTextBox;
-using System;
-using System.ComponentModel;
 using System.Collections.Generic;
 using System.Text;
-using System.Drawing.Design;
 using System.ComponentModel.Design;
-using System.Drawing;
 namespace ExamCreator
 {
     /// <summary>
